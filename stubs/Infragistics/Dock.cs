@@ -1,0 +1,268 @@
+// Stand-in for the control library's dock manager (Infragistics.Win.UltraWinDock), written from the project's callers.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinTabs;
+
+namespace Infragistics.Win.UltraWinDock
+{
+    public enum DockedLocation { Floating, DockedLeft, DockedRight, DockedTop, DockedBottom }
+
+    public enum ChildPaneStyle { HorizontalSplit, VerticalSplit, TabGroup, SlidingGroup }
+
+    public enum Location { Top, Bottom, Left, Right }
+
+    public delegate void ControlPaneEventHandler(object sender, ControlPaneEventArgs e);
+
+    public class ControlPaneEventArgs : EventArgs
+    {
+        public ControlPaneEventArgs(DockableControlPane pane)
+        {
+            Pane = pane;
+        }
+
+        public DockableControlPane Pane { get; }
+    }
+
+    public abstract class DockablePaneBase
+    {
+        public Size Size { get; set; }
+    }
+
+    /// <summary>One area of the host (a side, or a tab group) with its panes.</summary>
+    public class DockAreaPane : DockablePaneBase
+    {
+        public DockAreaPane(DockedLocation location, Guid id)
+        {
+            DockedLocation = location;
+        }
+
+        public DockedLocation DockedLocation { get; }
+        public ChildPaneStyle ChildPaneStyle { get; set; }
+        public List<DockablePaneBase> Panes { get; } = new List<DockablePaneBase>();
+        public Size UnfilledSize { get; set; }
+        public Guid DockedBefore { get; set; }
+        internal bool Built;
+    }
+
+    /// <summary>A pane showing one control; in a tab group it is one tab, captioned Text.</summary>
+    public class DockableControlPane : DockablePaneBase
+    {
+        public DockableControlPane(Guid id, Guid floatingParentId, int floatingIndex, Guid dockedParentId, int dockedIndex)
+        {
+        }
+
+        public Control Control { get; set; }
+        public string Key { get; set; } = "";
+        public string Text { get; set; } = "";
+        public Rectangle OriginalControlBounds { get; set; }
+        internal UltraDockManager Manager;
+        internal TabPage Page;
+
+        /// <summary>Makes this the active pane: selects its tab and raises PaneActivate.</summary>
+        public void Activate()
+        {
+            Manager?.ActivatePane(this);
+        }
+    }
+
+    public class DockGroupSettings
+    {
+        public Location TabLocation { get; set; }
+        public TabStyle TabStyle { get; set; }
+    }
+
+    public class DockPaneSettings
+    {
+        public DefaultableBoolean ShowCaption { get; set; }
+    }
+
+    public class ControlPanesCollection
+    {
+        private readonly UltraDockManager manager;
+
+        internal ControlPanesCollection(UltraDockManager manager)
+        {
+            this.manager = manager;
+        }
+
+        internal IEnumerable<DockableControlPane> All => manager.DockAreas.SelectMany(a => a.Panes.OfType<DockableControlPane>());
+
+        public int Count => All.Count();
+
+        public bool Exists(string key) => All.Any(p => p.Key == key);
+
+        public DockableControlPane this[string key]
+        {
+            get { return All.FirstOrDefault(p => p.Key == key) ?? throw new KeyNotFoundException("No dockable pane with key '" + key + "'."); }
+        }
+    }
+
+    /// <summary>
+    /// At EndInit builds its areas in HostControl (or, when unset, the control holding the placeholders):
+    /// a tab group becomes a TabControl docked Fill with a TabPage per pane, any other area a Panel docked
+    /// to its side; the designer's placeholders are removed.
+    /// </summary>
+    public class UltraDockManager : Component, ISupportInitialize
+    {
+        private DockableControlPane active;
+
+        public UltraDockManager()
+        {
+            ControlPanes = new ControlPanesCollection(this);
+        }
+
+        public UltraDockManager(IContainer container) : this()
+        {
+            container?.Add(this);
+        }
+
+        public List<DockAreaPane> DockAreas { get; } = new List<DockAreaPane>();
+        public ControlPanesCollection ControlPanes { get; }
+        public Control HostControl { get; set; }
+        public DockGroupSettings DefaultGroupSettings { get; } = new DockGroupSettings();
+        public DockPaneSettings DefaultPaneSettings { get; } = new DockPaneSettings();
+        public bool ShowCloseButton { get; set; } = true;
+        public bool UseDefaultContextMenus { get; set; }
+
+        public event ControlPaneEventHandler PaneActivate;
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            Control host = HostControl;
+            DockableControlPane first = ControlPanes.All.FirstOrDefault(p => p.Control != null);
+            for (Control c = first?.Control.Parent; host == null && c != null; c = c.Parent)
+            {
+                host = c is DockPlaceholder ? null : c;
+            }
+            if (host == null)
+            {
+                return;
+            }
+            host.SuspendLayout();
+            foreach (DockPlaceholder placeholder in host.Controls.OfType<DockPlaceholder>().Where(p => p.Owner == null || p.Owner == this).ToArray())
+            {
+                host.Controls.Remove(placeholder);
+            }
+            var fills = new List<Control>();
+            foreach (DockAreaPane area in DockAreas.Where(a => !a.Built))
+            {
+                area.Built = true;
+                Control container = area.ChildPaneStyle == ChildPaneStyle.TabGroup ? BuildTabs(area) : BuildSide(area);
+                host.Controls.Add(container);
+                host.Controls.SetChildIndex(container, 0);
+                if (container.Dock == DockStyle.Fill)
+                {
+                    fills.Add(container);
+                }
+            }
+            fills.ForEach(f => f.BringToFront());
+            host.ResumeLayout(true);
+        }
+
+        private Control BuildSide(DockAreaPane area)
+        {
+            var side = area.DockedLocation == DockedLocation.DockedRight ? DockStyle.Right : area.DockedLocation == DockedLocation.DockedTop ? DockStyle.Top
+                : area.DockedLocation == DockedLocation.DockedBottom ? DockStyle.Bottom : DockStyle.Left;
+            var panel = new Panel { Dock = side, Width = area.Size.Width, Height = area.Size.Height };
+            foreach (DockableControlPane pane in area.Panes.OfType<DockableControlPane>())
+            {
+                pane.Manager = this;
+                Place(pane, panel);
+            }
+            return panel;
+        }
+
+        private Control BuildTabs(DockAreaPane area)
+        {
+            var tabs = new TabControl { Dock = DockStyle.Fill };
+            tabs.Alignment = DefaultGroupSettings.TabLocation == Location.Bottom ? TabAlignment.Bottom : TabAlignment.Top;
+            foreach (DockableControlPane pane in area.Panes.OfType<DockableControlPane>())
+            {
+                pane.Manager = this;
+                pane.Page = new TabPage(string.IsNullOrEmpty(pane.Text) ? pane.Key : pane.Text) { Name = pane.Key, Tag = pane };
+                Place(pane, pane.Page);
+                tabs.TabPages.Add(pane.Page);
+            }
+            tabs.SelectedIndexChanged += (s, e) => RaiseFor(tabs, false);
+            // The first selected pane is reported when its tab control is first shown.
+            EventHandler shown = null;
+            shown = (s, e) =>
+            {
+                if (tabs.IsHandleCreated && tabs.Visible)
+                {
+                    tabs.HandleCreated -= shown;
+                    tabs.VisibleChanged -= shown;
+                    RaiseFor(tabs, true);
+                }
+            };
+            tabs.HandleCreated += shown;
+            tabs.VisibleChanged += shown;
+            return tabs;
+        }
+
+        private static void Place(DockableControlPane pane, Control container)
+        {
+            if (pane.Control != null)
+            {
+                container.Controls.Add(pane.Control);
+                pane.Control.Dock = DockStyle.Fill;
+            }
+        }
+
+        private void RaiseFor(TabControl tabs, bool always)
+        {
+            if (tabs.SelectedTab?.Tag is DockableControlPane pane)
+            {
+                Raise(pane, always);
+            }
+        }
+
+        internal void ActivatePane(DockableControlPane pane)
+        {
+            if (pane.Page?.Parent is TabControl tabs && tabs.SelectedTab != pane.Page)
+            {
+                tabs.SelectedTab = pane.Page;
+            }
+            Raise(pane, false);
+        }
+
+        private void Raise(DockableControlPane pane, bool always)
+        {
+            if (pane != active || always)
+            {
+                active = pane;
+                PaneActivate?.Invoke(this, new ControlPaneEventArgs(pane));
+            }
+        }
+    }
+
+    /// <summary>Designer placeholder of the dock manager, removed from the host when the manager builds its areas.</summary>
+    public class DockPlaceholder : Control
+    {
+        public UltraDockManager Owner { get; set; }
+    }
+
+    public class WindowDockingArea : DockPlaceholder
+    {
+    }
+
+    public class DockableWindow : DockPlaceholder
+    {
+    }
+
+    public class UnpinnedTabArea : DockPlaceholder
+    {
+    }
+
+    public class AutoHideControl : DockPlaceholder
+    {
+    }
+}

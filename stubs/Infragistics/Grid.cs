@@ -1,0 +1,701 @@
+// Stand-in for the control library's grid and grid combo (Infragistics.Win.UltraWinGrid), written from the project's callers.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum HeaderClickAction { Default, Select, SortSingle, SortMulti }
+
+    public enum ViewStyle { SingleBand, MultiBand }
+
+    public enum ViewStyleBand { Vertical, Horizontal, OutlookGroupBy }
+
+    public enum UpdateMode { OnRowChange, OnCellChange, OnUpdate, OnRowChangeOrLostFocus }
+
+    public enum UltraGridAction { EnterEditMode, ExitEditMode }
+
+    public delegate void BeforeRowInsertEventHandler(object sender, BeforeRowInsertEventArgs e);
+
+    public delegate void BeforeRowsDeletedEventHandler(object sender, BeforeRowsDeletedEventArgs e);
+
+    public delegate void ErrorEventHandler(object sender, ErrorEventArgs e);
+
+    public class BeforeRowInsertEventArgs : CancelEventArgs
+    {
+        public BeforeRowInsertEventArgs(UltraGridBand band)
+        {
+            Band = band;
+        }
+
+        public UltraGridBand Band { get; }
+    }
+
+    public class BeforeRowsDeletedEventArgs : CancelEventArgs
+    {
+        public BeforeRowsDeletedEventArgs(UltraGridRow[] rows)
+        {
+            Rows = rows;
+        }
+
+        public UltraGridRow[] Rows { get; }
+        public bool DisplayPromptMsg { get; set; } = true;
+    }
+
+    public class ErrorEventArgs : CancelEventArgs
+    {
+        public ErrorEventArgs(string errorText, Exception exception)
+        {
+            ErrorText = errorText;
+            Exception = exception;
+        }
+
+        public string ErrorText { get; set; }
+        public Exception Exception { get; }
+    }
+
+    public class UltraGridOverride
+    {
+        public HeaderClickAction HeaderClickAction { get; set; }
+        public UIElementBorderStyle BorderStyleCell { get; set; }
+        public UIElementBorderStyle BorderStyleRow { get; set; }
+    }
+
+    public class UltraGridColumnHeader
+    {
+        private readonly UltraGridColumn column;
+        private string caption;
+        internal int? Position;
+
+        internal UltraGridColumnHeader(UltraGridColumn column)
+        {
+            this.column = column;
+        }
+
+        public string Caption
+        {
+            get { return caption; }
+            set { caption = value; column.Changed(); }
+        }
+
+        public int VisiblePosition
+        {
+            get { return Position ?? 0; }
+            set { Position = value; column.Changed(); }
+        }
+    }
+
+    /// <summary>Settings of one column, applied to the inner grid's column bound to the field named Key.</summary>
+    public class UltraGridColumn
+    {
+        private bool hidden;
+        private int width;
+        internal UltraGridBand Band;
+
+        public UltraGridColumn(string key)
+        {
+            Key = key;
+            Header = new UltraGridColumnHeader(this);
+        }
+
+        public string Key { get; }
+        public UltraGridColumnHeader Header { get; }
+        public Infragistics.Win.AutoCompleteMode AutoCompleteMode { get; set; }
+        public string ForceApplyResources { get; set; }
+        public object ValueList { get; set; }
+
+        public bool Hidden
+        {
+            get { return hidden; }
+            set { hidden = value; Changed(); }
+        }
+
+        public int Width
+        {
+            get { return width; }
+            set { width = value; Changed(); }
+        }
+
+        internal void Changed()
+        {
+            Band?.Layout?.Grid?.ApplyColumns();
+        }
+    }
+
+    public class ColumnsCollection : Collection<UltraGridColumn>
+    {
+        private readonly UltraGridBand band;
+
+        internal ColumnsCollection(UltraGridBand band)
+        {
+            this.band = band;
+        }
+
+        /// <summary>The column of that key; one is added when the band has none yet.</summary>
+        public UltraGridColumn this[string key]
+        {
+            get
+            {
+                UltraGridColumn column = Find(key);
+                if (column == null)
+                {
+                    Add(column = new UltraGridColumn(key));
+                }
+                return column;
+            }
+        }
+
+        public bool Exists(string key) => Find(key) != null;
+
+        public void AddRange(object[] columns)
+        {
+            foreach (object column in columns)
+            {
+                Add(column as UltraGridColumn ?? new UltraGridColumn(column.ToString()));
+            }
+        }
+
+        internal UltraGridColumn Find(string key) => this.FirstOrDefault(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase));
+
+        protected override void InsertItem(int index, UltraGridColumn item)
+        {
+            base.InsertItem(index, item);
+            item.Band = band;
+            item.Changed();
+        }
+    }
+
+    public class UltraGridBand
+    {
+        internal UltraGridLayout Layout;
+
+        public UltraGridBand(string key, int parentIndex)
+        {
+            Key = key;
+            Columns = new ColumnsCollection(this);
+        }
+
+        public string Key { get; }
+        public ColumnsCollection Columns { get; }
+        public bool ColHeadersVisible { get; set; } = true;
+        public UltraGridOverride Override { get; } = new UltraGridOverride();
+
+        /// <summary>Raises the grid's BeforeRowInsert, then adds a row to its data unless cancelled.</summary>
+        public void AddNew()
+        {
+            Layout?.Grid?.InsertRow(this);
+        }
+    }
+
+    /// <summary>The bands of a layout; Bands[0] always exists (a first band added replaces an empty default one).</summary>
+    public class BandsCollection
+    {
+        private readonly List<UltraGridBand> bands = new List<UltraGridBand>();
+        private readonly UltraGridLayout layout;
+        private bool madeDefault;
+
+        internal BandsCollection(UltraGridLayout layout)
+        {
+            this.layout = layout;
+        }
+
+        public int Count => Math.Max(1, bands.Count);
+
+        public UltraGridBand this[int index]
+        {
+            get
+            {
+                if (bands.Count == 0)
+                {
+                    Add(new UltraGridBand("", -1));
+                    madeDefault = true;
+                }
+                return bands[index];
+            }
+        }
+
+        public void Add(UltraGridBand band)
+        {
+            if (madeDefault && bands.Count == 1 && bands[0].Columns.Count == 0)
+            {
+                bands.Clear();
+            }
+            madeDefault = false;
+            band.Layout = layout;
+            bands.Add(band);
+            layout.Grid?.ApplyColumns();
+        }
+    }
+
+    public class UltraGridLayout
+    {
+        internal UltraGridLayout(UltraGrid grid)
+        {
+            Grid = grid;
+            Bands = new BandsCollection(this);
+        }
+
+        internal UltraGrid Grid { get; }
+        public BandsCollection Bands { get; }
+        public BandsCollection BandsSerializer => Bands;
+        public int MaxBandDepth { get; set; }
+        public UltraGridOverride Override { get; } = new UltraGridOverride();
+        public ViewStyle ViewStyle { get; set; }
+        public ViewStyleBand ViewStyleBand { get; set; }
+        public UIElementBorderStyle BorderStyle { get; set; }
+    }
+
+    public class UltraGridCell
+    {
+        private readonly UltraGrid grid;
+        private readonly DataGridViewCell cell;
+
+        internal UltraGridCell(UltraGrid grid, DataGridViewCell cell)
+        {
+            this.grid = grid;
+            this.cell = cell;
+        }
+
+        public object Value
+        {
+            get { return cell.Value; }
+            set { cell.Value = value; }
+        }
+
+        /// <summary>Makes this the inner grid's current cell (only its row when the column is hidden).</summary>
+        public void Activate()
+        {
+            if (cell.Visible)
+            {
+                grid.SetCurrentCell(cell);
+            }
+            else
+            {
+                grid.ActiveRow = new UltraGridRow(grid, cell.OwningRow);
+            }
+        }
+    }
+
+    public class CellsCollection
+    {
+        private readonly UltraGridRow row;
+
+        internal CellsCollection(UltraGridRow row)
+        {
+            this.row = row;
+        }
+
+        public UltraGridCell this[string key]
+        {
+            get
+            {
+                DataGridViewColumn column = row.Grid.GridView.Columns.Cast<DataGridViewColumn>()
+                    .FirstOrDefault(c => string.Equals(c.DataPropertyName, key, StringComparison.OrdinalIgnoreCase) || c.Name == key);
+                if (column == null)
+                {
+                    throw new KeyNotFoundException("No column with key '" + key + "'.");
+                }
+                return new UltraGridCell(row.Grid, row.GridRow.Cells[column.Index]);
+            }
+        }
+    }
+
+    public class UltraGridRow
+    {
+        internal UltraGridRow(UltraGrid grid, DataGridViewRow row)
+        {
+            Grid = grid;
+            GridRow = row;
+            Cells = new CellsCollection(this);
+        }
+
+        internal UltraGrid Grid { get; }
+        internal DataGridViewRow GridRow { get; }
+        public CellsCollection Cells { get; }
+        public int Index => GridRow.Index;
+
+        public override bool Equals(object obj) => obj is UltraGridRow other && other.GridRow == GridRow;
+
+        public override int GetHashCode() => GridRow.GetHashCode();
+    }
+
+    public class RowsCollection
+    {
+        private readonly UltraGrid grid;
+
+        internal RowsCollection(UltraGrid grid)
+        {
+            this.grid = grid;
+        }
+
+        public int Count => grid.GridView.Rows.Count;
+
+        public UltraGridRow this[int index] => new UltraGridRow(grid, grid.GridView.Rows[index]);
+    }
+
+    /// <summary>
+    /// A grid over a DataGridView (GridView). The band-0 column settings are applied whenever the inner
+    /// grid makes its columns; rows are added and deleted only through the cancellable Before… events.
+    /// </summary>
+    public class UltraGrid : Control, ISupportInitialize
+    {
+        private int lastRow = -1;
+        private object lastItem;
+        private bool applying;
+        private bool activating;
+
+        public UltraGrid()
+        {
+            DisplayLayout = new UltraGridLayout(this);
+            Rows = new RowsCollection(this);
+            GridView = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false };
+            GridView.ColumnAdded += (s, e) => ApplyColumn(e.Column);
+            GridView.DataBindingComplete += (s, e) => ApplyColumns();
+            GridView.CurrentCellChanged += (s, e) => CurrentCellChanged();
+            GridView.DataError += (s, e) =>
+            {
+                Error?.Invoke(this, new ErrorEventArgs(e.Exception?.Message ?? "", e.Exception));
+                e.ThrowException = false;
+            };
+            GridView.KeyDown += GridKeyDown;
+            Controls.Add(GridView);
+        }
+
+        public DataGridView GridView { get; }
+        public UltraGridLayout DisplayLayout { get; }
+        public RowsCollection Rows { get; }
+        public UpdateMode UpdateMode { get; set; }
+
+        public object DataSource
+        {
+            get { return GridView.DataSource; }
+            set { GridView.DataSource = value; ApplyColumns(); }
+        }
+
+        public UltraGridRow ActiveRow
+        {
+            get { return GridView.CurrentRow == null ? null : new UltraGridRow(this, GridView.CurrentRow); }
+            set
+            {
+                DataGridViewCell current = GridView.CurrentCell;
+                DataGridViewColumn column = current != null && current.OwningColumn.Visible ? current.OwningColumn : FirstShownColumn();
+                if (value == null || column != null)
+                {
+                    SetCurrentCell(value?.GridRow.Cells[column.Index]);
+                }
+            }
+        }
+
+        public event EventHandler AfterRowActivate;
+        public event BeforeRowInsertEventHandler BeforeRowInsert;
+        public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
+        public event ErrorEventHandler Error;
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            ApplyColumns();
+        }
+
+        public bool PerformAction(UltraGridAction action, bool shift, bool ctrl)
+        {
+            if (action == UltraGridAction.EnterEditMode)
+            {
+                return GridView.CurrentCell != null && GridView.BeginEdit(true);
+            }
+            return GridView.EndEdit();
+        }
+
+        /// <summary>Raises BeforeRowsDeleted for the selected rows (else the current row); deletes them unless cancelled.</summary>
+        public void DeleteSelectedRows()
+        {
+            List<DataGridViewRow> rows = GridView.SelectedRows.Cast<DataGridViewRow>().ToList();
+            if (rows.Count == 0 && GridView.CurrentRow != null)
+            {
+                rows.Add(GridView.CurrentRow);
+            }
+            var args = new BeforeRowsDeletedEventArgs(rows.Select(r => new UltraGridRow(this, r)).ToArray());
+            if (rows.Count > 0)
+            {
+                BeforeRowsDeleted?.Invoke(this, args);
+            }
+            foreach (DataGridViewRow row in args.Cancel ? new List<DataGridViewRow>() : rows)
+            {
+                if (row.DataBoundItem is DataRowView view)
+                {
+                    view.Delete();
+                }
+                else if (GridView.DataSource == null)
+                {
+                    GridView.Rows.Remove(row);
+                }
+            }
+        }
+
+        internal void InsertRow(UltraGridBand band)
+        {
+            var args = new BeforeRowInsertEventArgs(band);
+            BeforeRowInsert?.Invoke(this, args);
+            var list = (DataSource is IListSource source ? source.GetList() : DataSource) as IBindingList;
+            if (args.Cancel || list == null || !list.AllowNew)
+            {
+                return;
+            }
+            // A DataView gets its row through its table: one ListChanged, which Mono's grid follows too.
+            var view = list as DataView;
+            object added = view != null ? view.Table.NewRow() : list.AddNew();
+            try
+            {
+                if (view != null)
+                {
+                    view.Table.Rows.Add((DataRow)added);
+                }
+                (added as IEditableObject)?.EndEdit();
+            }
+            catch (Exception ex)
+            {
+                (added as IEditableObject)?.CancelEdit();
+                Error?.Invoke(this, new ErrorEventArgs(ex.Message, ex));
+                return;
+            }
+            DataGridViewRow row = GridView.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.DataBoundItem == added || (r.DataBoundItem as DataRowView)?.Row == added);
+            if (row != null)
+            {
+                ActiveRow = new UltraGridRow(this, row);
+            }
+        }
+
+        // Hidden, caption and width of one inner column, from the band-0 column of the same field.
+        private UltraGridColumn ApplyColumn(DataGridViewColumn column)
+        {
+            UltraGridColumn setting = DisplayLayout.Bands[0].Columns.Find(string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName);
+            if (setting != null)
+            {
+                column.Visible = !setting.Hidden;
+                column.HeaderText = string.IsNullOrEmpty(setting.Header.Caption) ? column.HeaderText : setting.Header.Caption;
+                column.Width = setting.Width > 0 ? setting.Width : column.Width;
+            }
+            return setting;
+        }
+
+        // Every column, then the order: the positioned ones by VisiblePosition, the others after them.
+        internal void ApplyColumns()
+        {
+            if (applying || GridView.Columns.Count == 0)
+            {
+                return;
+            }
+            applying = true;
+            try
+            {
+                var placed = new List<KeyValuePair<int, DataGridViewColumn>>();
+                foreach (DataGridViewColumn column in GridView.Columns)
+                {
+                    UltraGridColumn setting = ApplyColumn(column);
+                    if (setting?.Header.Position != null)
+                    {
+                        placed.Add(new KeyValuePair<int, DataGridViewColumn>(setting.Header.VisiblePosition, column));
+                    }
+                }
+                List<DataGridViewColumn> order = placed.OrderBy(p => p.Key).Select(p => p.Value).ToList();
+                order.AddRange(GridView.Columns.Cast<DataGridViewColumn>().Except(order).OrderBy(c => c.DisplayIndex).ToList());
+                for (int i = 0; i < order.Count; i++)
+                {
+                    order[i].DisplayIndex = i;
+                }
+                if (order.Where((c, i) => c.DisplayIndex != i).Any())
+                {
+                    // Mono re-sorts on each set; there a value past the end moves a column last.
+                    order.ForEach(c => c.DisplayIndex = order.Count);
+                }
+            }
+            finally
+            {
+                applying = false;
+            }
+        }
+
+        internal void SetCurrentCell(DataGridViewCell cell)
+        {
+            activating = true;
+            try
+            {
+                GridView.CurrentCell = cell;
+            }
+            finally
+            {
+                activating = false;
+            }
+        }
+
+        private DataGridViewColumn FirstShownColumn() => GridView.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+
+        private void CurrentCellChanged()
+        {
+            DataGridViewCell cell = GridView.CurrentCell;
+            if (lastRow == -1 && !activating && cell != null && GridView.IsHandleCreated)
+            {
+                // Mono puts a first current cell on column 0, even hidden, and scrolls to it while the grid is
+                // still small; as in .NET it belongs on the first shown column (unless code moved it meanwhile).
+                GridView.BeginInvoke((Action)(() =>
+                {
+                    DataGridViewColumn first = FirstShownColumn();
+                    if (GridView.CurrentCell == cell && first != null && cell.ColumnIndex != first.Index && !GridView.IsCurrentCellInEditMode)
+                    {
+                        GridView.CurrentCell = cell.OwningRow.Cells[first.Index];
+                    }
+                }));
+            }
+            DataGridViewRow row = GridView.CurrentRow;
+            object item = row?.DataBoundItem is DataRowView view ? view.Row : row?.DataBoundItem;
+            if ((row?.Index ?? -1) != lastRow || !Equals(item, lastItem))
+            {
+                lastRow = row?.Index ?? -1;
+                lastItem = item;
+                AfterRowActivate?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        private void GridKeyDown(object sender, KeyEventArgs e)
+        {
+            OnKeyDown(e);
+            if (e.Handled || GridView.IsCurrentCellInEditMode || e.Modifiers != Keys.None)
+            {
+                return;
+            }
+            if (e.KeyCode == Keys.Insert)
+            {
+                e.Handled = true;
+                InsertRow(DisplayLayout.Bands[0]);
+            }
+            else if (e.KeyCode == Keys.Delete)
+            {
+                e.Handled = true;
+                DeleteSelectedRows();
+            }
+        }
+    }
+
+    /// <summary>A drop-down combo with a Value: the ValueMember of the chosen item, else the typed text.</summary>
+    public class UltraCombo : ComboBox, ISupportInitialize
+    {
+        private object current;
+        private int quiet;
+
+        public UltraCombo()
+        {
+            DropDownStyle = ComboBoxStyle.DropDown;
+            DisplayLayout = new UltraGridLayout(null);
+        }
+
+        public UltraGridLayout DisplayLayout { get; }
+        public new Infragistics.Win.AutoCompleteMode AutoCompleteMode { get; set; }
+        public UIElementBorderStyle BorderStyle { get; set; }
+
+        public event EventHandler ValueChanged;
+
+        public object Value
+        {
+            get
+            {
+                int index = SelectedIndex >= 0 && GetItemText(Items[SelectedIndex]) == Text ? SelectedIndex : Text.Length == 0 ? -1 : FindStringExact(Text);
+                return index >= 0 ? FilterItemOnProperty(Items[index], ValueMember) : Text.Length == 0 ? null : Text;
+            }
+            set
+            {
+                quiet++;
+                try
+                {
+                    int found = -1;
+                    for (int i = 0; i < Items.Count && found < 0 && value != null && !(value is DBNull); i++)
+                    {
+                        object candidate = FilterItemOnProperty(Items[i], ValueMember);
+                        found = Equals(candidate, value) || candidate?.ToString() == value.ToString() ? i : -1;
+                    }
+                    SelectedIndex = found;
+                    if (found < 0)
+                    {
+                        Text = value == null || value is DBNull ? "" : value.ToString();
+                    }
+                }
+                finally
+                {
+                    quiet--;
+                }
+                CheckValue();
+            }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
+        protected virtual void OnValueChanged(EventArgs e)
+        {
+            ValueChanged?.Invoke(this, e);
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            CheckValue();
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            CheckValue();
+            base.OnLeave(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.Enter)
+            {
+                CheckValue();
+            }
+        }
+
+        // A new list or member keeps the current value rather than taking the list's first item.
+        protected override void OnDataSourceChanged(EventArgs e) => Rebind(() => base.OnDataSourceChanged(e));
+
+        protected override void OnDisplayMemberChanged(EventArgs e) => Rebind(() => base.OnDisplayMemberChanged(e));
+
+        protected override void OnValueMemberChanged(EventArgs e) => Rebind(() => base.OnValueMemberChanged(e));
+
+        private void Rebind(Action baseCall)
+        {
+            quiet++;
+            try
+            {
+                baseCall();
+                Value = current;
+            }
+            finally
+            {
+                quiet--;
+            }
+        }
+
+        private void CheckValue()
+        {
+            object value = Value;
+            if (quiet == 0 && !Equals(value, current))
+            {
+                current = value;
+                OnValueChanged(EventArgs.Empty);
+            }
+        }
+    }
+}
