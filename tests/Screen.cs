@@ -46,7 +46,8 @@ namespace TransferOrderEntry.Tests
         }
 
         public SummaryMainDockPanel Sheets { get { return Form.mainPanel1.summaryMainDockPanel1; } }
-        public SummaryHeaderPanel Header { get { return Sheets.summaryHeaderPanel1; } }
+        /// <summary>The header on the Summary sheet, the one shown when the screen opens.</summary>
+        public SummaryHeaderPanel Header { get { return Sheets.summaryDockPanel1.summaryHeaderPanel1; } }
         public tranDetailPanel Detail { get { return Sheets.linePanel1.tranDetailPanel1; } }
         public EpiUltraGrid LineGrid { get { return Sheets.linePanel1.summaryListPanel1.GrdList; } }
         public EpiDataView HeadView { get { return Get<EpiDataView>(Trans, "headView"); } }

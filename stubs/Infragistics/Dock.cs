@@ -229,7 +229,9 @@ namespace Infragistics.Win.UltraWinDock
         {
             if (pane.Page?.Parent is TabControl tabs && tabs.SelectedTab != pane.Page)
             {
+                // Selecting the tab raises PaneActivate.
                 tabs.SelectedTab = pane.Page;
+                return;
             }
             Raise(pane, false);
         }

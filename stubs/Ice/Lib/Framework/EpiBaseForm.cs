@@ -200,7 +200,10 @@ namespace Ice.Lib.Framework
 
         private void Bind(Control parent)
         {
-            foreach (Control control in parent.Controls)
+            // A tool strip holds the controls of its control-container tools as well.
+            ToolStrip strip = parent as ToolStrip;
+            IEnumerable<Control> hosted = strip == null ? Enumerable.Empty<Control>() : strip.Items.OfType<ToolStripControlHost>().Select(h => h.Control);
+            foreach (Control control in parent.Controls.Cast<Control>().Concat(hosted).Distinct().ToList())
             {
                 if (control is EpiUltraGrid)
                 {
