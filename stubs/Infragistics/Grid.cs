@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using System.Reflection;
 
 namespace Infragistics.Win.UltraWinGrid
 {
@@ -356,6 +357,7 @@ namespace Infragistics.Win.UltraWinGrid
             GridView.ColumnAdded += (s, e) => ApplyColumn(e.Column);
             GridView.DataBindingComplete += (s, e) => ApplyColumns();
             GridView.CurrentCellChanged += (s, e) => CurrentCellChanged();
+            GridView.RowsRemoved += (s, e) => ForgetRemovedCurrentCell();
             GridView.DataError += (s, e) =>
             {
                 Error?.Invoke(this, new ErrorEventArgs(e.Exception?.Message ?? "", e.Exception));
@@ -382,7 +384,7 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 DataGridViewCell current = GridView.CurrentCell;
-                DataGridViewColumn column = current != null && current.OwningColumn.Visible ? current.OwningColumn : FirstShownColumn();
+                DataGridViewColumn column = current?.OwningColumn != null && current.OwningColumn.Visible ? current.OwningColumn : FirstShownColumn();
                 if (value == null || column != null)
                 {
                     SetCurrentCell(value?.GridRow.Cells[column.Index]);
@@ -532,6 +534,17 @@ namespace Infragistics.Win.UltraWinGrid
             finally
             {
                 activating = false;
+            }
+        }
+
+        /// <summary>Mono keeps the current cell on a row that was removed; it is let go of here.</summary>
+        private void ForgetRemovedCurrentCell()
+        {
+            if (GridView.CurrentCellAddress.Y >= GridView.Rows.Count)
+            {
+                BindingFlags field = BindingFlags.Instance | BindingFlags.NonPublic;
+                typeof(DataGridView).GetField("currentCell", field)?.SetValue(GridView, null);
+                typeof(DataGridView).GetField("currentCellAddress", field)?.SetValue(GridView, new System.Drawing.Point(-1, -1));
             }
         }
 

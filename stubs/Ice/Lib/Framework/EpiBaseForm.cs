@@ -69,7 +69,7 @@ namespace Ice.Lib.Framework
             }
         }
 
-        /// <summary>Loads the transaction, binds the controls, then SetDisplay and OnFormLoaded.</summary>
+        /// <summary>Binds the controls and adds the host's tools, then SetDisplay.</summary>
         protected override void OnLoad(EventArgs e)
         {
             if (trans != null)
@@ -88,6 +88,12 @@ namespace Ice.Lib.Framework
             {
                 trans.NotifyAll();
             }
+        }
+
+        /// <summary>Once the form is up, after every OnLoad of the screen has run.</summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
             OnFormLoaded();
         }
 
@@ -396,7 +402,12 @@ namespace Ice.Lib.Framework
             };
             Add(grid, view, () =>
             {
-                if (view.HasRow && view.Row < grid.Rows.Count && (grid.ActiveRow == null || grid.ActiveRow.Index != view.Row))
+                // While the grid has not yet heard of rows added or deleted, it is left as it is.
+                if (grid.Rows.Count != view.dataView.Count)
+                {
+                    return;
+                }
+                if (view.HasRow && (grid.ActiveRow == null || grid.ActiveRow.Index != view.Row))
                 {
                     grid.ActiveRow = grid.Rows[view.Row];
                 }

@@ -1,0 +1,231 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Ice.Lib.Framework;
+using Xunit;
+
+namespace TransferOrderEntry.Tests
+{
+    public class LineTests
+    {
+        private static T Field<T>(Screen screen, string name)
+        {
+            return Screen.Get<T>(screen.Detail, name);
+        }
+
+        /// <summary>Order 1001 on the Lines sheet with a new line, its part typed in.</summary>
+        private static Screen NewLine(string partNum = null)
+        {
+            Screen screen = new Screen("1001");
+            screen.Sheets.ActivateSheet("tfoLines");
+            screen.Click("EpiAddNewnewLine");
+            if (partNum != null)
+            {
+                Screen.Type(Field<EpiTextBox>(screen, "tbxPartNum"), partNum);
+            }
+            return screen;
+        }
+
+        [Fact]
+        public void NewLineAddsTheNextOpenLineFromTheHeaderAndLocksTheHeader()
+        {
+            using (Screen screen = NewLine())
+            {
+                Assert.Equal(3, screen.Line["TFOrdLine"]);
+                Assert.Equal("Open", screen.Line["LineStatus"]);
+                Assert.Equal("P2", screen.Line["Plant"]);
+                Assert.Equal("TRK", screen.Line["ShipViaCode"]);
+                Assert.Equal(2, screen.LineGrid.GridView.CurrentCell.RowIndex);
+                Assert.Equal("PartNum", screen.LineGrid.GridView.CurrentCell.OwningColumn.DataPropertyName);
+                Assert.False(screen.Sheets.summaryHeaderPanel1.cboShipVia.Enabled);
+                screen.Click("UndoTool");
+                Assert.Equal(2, screen.DetailView.dataView.Count);
+                Assert.True(screen.Sheets.summaryHeaderPanel1.cboShipVia.Enabled);
+            }
+        }
+
+        [Fact]
+        public void AddingARowInTheGridAddsALineButNotOnANewOrder()
+        {
+            using (Screen screen = new Screen())
+            {
+                screen.Click("EpiAddNewnewHeader");
+                screen.Answer(DialogResult.OK);
+                screen.LineGrid.DisplayLayout.Bands[0].AddNew();
+                Assert.Single(screen.Shown);
+                Assert.Empty(screen.DetailView.dataView);
+
+                screen.Header.cboPlant.Value = "P3";
+                screen.LineGrid.DisplayLayout.Bands[0].AddNew();
+                Assert.Equal("1004", screen.Head["TFOrdNum"]);
+                Assert.Single(screen.DetailView.dataView);
+            }
+        }
+
+        [Fact]
+        public void APartIsKeptAndFillsTheLineThenLockedOnceSaved()
+        {
+            using (Screen screen = NewLine("BRK-100"))
+            {
+                Assert.Equal("BRK-100", screen.Line["PartNum"]);
+                Assert.Equal("Steel Bracket", screen.Line["PartDescPartDescription"]);
+                Assert.Equal("EA", screen.Line["InvtyUOM"]);
+                screen.Click("SaveTool");
+                Assert.Single(screen.Stored("TFOrdDtl").Select("TFOrdNum = '1001' AND TFOrdLine = 3 AND PartNum = 'BRK-100'"));
+                Assert.True(Field<EpiTextBox>(screen, "tbxPartNum").ReadOnly);
+            }
+        }
+
+        [Fact]
+        public void ACrossReferenceBecomesItsPartOrAsksThePicker()
+        {
+            using (Screen screen = NewLine("XR-BRACKET"))
+            {
+                Assert.Equal("BRK-100", screen.Line["PartNum"]);
+                screen.Answers.Enqueue(form =>
+                {
+                    Ice.Lib.Searches.EpiSearchForm picker = (Ice.Lib.Searches.EpiSearchForm)form;
+                    Assert.Equal(2, picker.Results.Rows.Count);
+                    picker.Picked.AddRange(picker.Results.Select("PartNum = 'BOLT-M8'"));
+                    return DialogResult.OK;
+                });
+                Screen.Type(Field<EpiTextBox>(screen, "tbxPartNum"), "XR-FASTEN");
+                Assert.Equal("BOLT-M8", screen.Line["PartNum"]);
+                Assert.Equal("BX", screen.Line["SellingQtyUOM"]);
+            }
+        }
+
+        [Fact]
+        public void AnUnknownPartIsRefusedAndWarningsAndPromptsAreShown()
+        {
+            using (Screen screen = NewLine("BRK-100"))
+            {
+                EpiTextBox part = Field<EpiTextBox>(screen, "tbxPartNum");
+                Screen.Type(part, "NOPE");
+                Assert.Equal("BRK-100", screen.Line["PartNum"]);
+                Assert.Equal("BRK-100", part.Text);
+
+                screen.Answer(DialogResult.OK);
+                Screen.Type(part, "GEAR-OLD");
+                Assert.Equal("GEAR-OLD", screen.Line["PartNum"]);
+                Assert.Contains("GEAR-OLD", screen.Shown.Last());
+
+                screen.Answer(DialogResult.No);
+                Screen.Type(part, "VALVE-50");
+                Assert.Equal("GEAR-OLD", screen.Line["PartNum"]);
+                screen.Answer(DialogResult.Yes);
+                Screen.Type(part, "VALVE-50");
+                Assert.Equal("VALVE-50", screen.Line["PartNum"]);
+                Assert.Equal(3, screen.Shown.Count);
+            }
+        }
+
+        [Fact]
+        public void ThePartButtonAndContextMenuSearchParts()
+        {
+            using (Screen screen = NewLine())
+            {
+                screen.Answer(DialogResult.Cancel);
+                Field<EpiButton>(screen, "btnPartNum").PerformClick();
+                Assert.Equal("", screen.Line["PartNum"]);
+                screen.Pick("PartNum = 'PUMP-200'");
+                Field<EpiButton>(screen, "btnPartNum").PerformClick();
+                Assert.Equal("PUMP-200", screen.Line["PartNum"]);
+                screen.Pick("PartNum = 'SHEET-AL'");
+                Field<EpiTextBox>(screen, "tbxPartNum").ContextMenuStrip.Items[0].PerformClick();
+                Assert.Equal("SHEET-AL", screen.Line["PartNum"]);
+            }
+        }
+
+        [Fact]
+        public void QuantityAndUnitWorkOutTheInventoryQuantity()
+        {
+            using (Screen screen = NewLine("BOLT-M8"))
+            {
+                Screen.Type(Field<EpiNumericEditor>(screen, "nedOrderQty"), "3");
+                Assert.Equal(36m, screen.Line["ThisOrderInvtyQty"]);
+                Assert.Equal(36m, screen.Line["OurStockQty"]);
+                Screen.Invoke(screen.Detail.cmbSellingQtyUOM, "OnDropDown", EventArgs.Empty);
+                Assert.Equal(new[] { "BX", "EA" }, ((DataTable)screen.Detail.cmbSellingQtyUOM.DataSource).Rows.Cast<DataRow>().Select(r => r["UOMCode"].ToString()).OrderBy(u => u));
+                screen.Detail.cmbSellingQtyUOM.Value = "EA";
+                Assert.Equal(3m, screen.Line["ThisOrderInvtyQty"]);
+                Assert.True(Field<EpiNumericEditor>(screen, "edtThisTransaction").ReadOnly);
+                Assert.True(Field<EpiTextBox>(screen, "txtThisTranUOM").ReadOnly);
+            }
+        }
+
+        [Fact]
+        public void TheNeedByDateGivesTheShipByDateFromTheTransitDays()
+        {
+            using (Screen screen = NewLine("BRK-100"))
+            {
+                Screen.Type(Field<EpiDateTimeEditor>(screen, "dteNeedBy"), new DateTime(2027, 5, 10).ToString("d"));
+                Assert.Equal(new DateTime(2027, 5, 8), screen.Line["RequestDate"]);
+            }
+        }
+
+        [Fact]
+        public void AnotherShipViaOnTheHeaderGoesToEveryLineWhenAskedTo()
+        {
+            using (Screen screen = new Screen("1001"))
+            {
+                screen.Answer(DialogResult.No);
+                screen.Header.cboShipVia.Value = "AIR";
+                Assert.All(screen.DetailView.dataView.Cast<DataRowView>(), l => Assert.Equal("TRK", l["ShipViaCode"]));
+                screen.Answer(DialogResult.Yes);
+                screen.Header.cboShipVia.Value = "GND";
+                Assert.Equal(new[] { "GND", "GND" }, screen.DetailView.dataView.Cast<DataRowView>().Select(l => l["ShipViaCode"].ToString()));
+                Assert.Equal(2, screen.Shown.Count);
+            }
+        }
+
+        [Fact]
+        public void ClosingEveryLineSavesAndClosesTheOrder()
+        {
+            using (Screen screen = new Screen("1001"))
+            {
+                screen.Sheets.ActivateSheet("tfoLines");
+                screen.Detail.cboStatus.Value = "Closed";
+                Assert.False((bool)screen.Line["OpenLine"]);
+                Assert.False(screen.Detail.cboStatus.Enabled);
+                Assert.Equal("false", screen.Stored("TFOrdDtl").Select("TFOrdNum = '1001' AND TFOrdLine = 1").Single()["OpenLine"].ToString().ToLower());
+                screen.DetailView.Row = 1;
+                screen.Detail.cboStatus.Value = "Closed";
+                Assert.Equal("Closed", screen.Header.shpMessage.Text);
+                screen.Line["OpenLine"] = true;
+                Assert.Equal("Open", screen.Line["LineStatus"]);
+            }
+        }
+
+        [Fact]
+        public void ARefusedSaveUndoesTheClosedStatus()
+        {
+            using (Screen screen = NewLine())
+            {
+                screen.Answer(DialogResult.OK);
+                screen.Detail.cboStatus.Value = "Closed";
+                Assert.Single(screen.Shown);
+                Assert.Equal(2, screen.DetailView.dataView.Count);
+            }
+        }
+
+        [Fact]
+        public void DeletingAGridRowDeletesTheLineAndEscapeUndoes()
+        {
+            using (Screen screen = new Screen("1001"))
+            {
+                screen.Sheets.ActivateSheet("tfoLines");
+                screen.DetailView.Row = 1;
+                screen.LineGrid.DeleteSelectedRows();
+                Assert.Single(screen.DetailView.dataView);
+                Assert.Empty(screen.Stored("TFOrdDtl").Select("TFOrdNum = '1001' AND TFOrdLine = 2"));
+                Assert.Single(screen.Stored("TFOrdHed").Select("TFOrdNum = '1001'"));
+
+                screen.Click("EpiAddNewnewLine");
+                Screen.Invoke(screen.LineGrid, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+                Assert.Single(screen.DetailView.dataView);
+            }
+        }
+    }
+}
