@@ -120,6 +120,11 @@ namespace Ice.Lib.Framework
             }
             AddTool(manager, "EditMenu", "ClearTool", "Clear");
             AddTool(manager, "EditMenu", "RefreshTool", "Refresh");
+            // The host shows the Actions menu of a screen that has actions.
+            if (manager.Tools.Exists("ActionsMenu") && ((PopupMenuTool)manager.Tools["ActionsMenu"]).Tools.Count > 0)
+            {
+                manager.Tools["ActionsMenu"].SharedProps.Visible = true;
+            }
             manager.ToolClick += (sender, e) => ToolClick(e.Tool.Key);
         }
 

@@ -1,0 +1,137 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Ice.Lib.Framework;
+using Xunit;
+
+namespace TransferOrderEntry.Tests
+{
+    public class StockTests
+    {
+        private static T Field<T>(Screen screen, string name)
+        {
+            return Screen.Get<T>(screen.Detail, name);
+        }
+
+        /// <summary>Order 1001 on the Lines sheet, at the line given.</summary>
+        private static Screen AtLine(int line)
+        {
+            Screen screen = new Screen("1001");
+            screen.Sheets.ActivateSheet("tfoLines");
+            screen.DetailView.Row = line - 1;
+            return screen;
+        }
+
+        private static string[] List(EpiUltraCombo combo, string column)
+        {
+            Screen.Invoke(combo, "OnDropDown", EventArgs.Empty);
+            return ((DataTable)combo.DataSource).Rows.Cast<DataRow>().Select(r => r[column].ToString()).OrderBy(c => c).ToArray();
+        }
+
+        [Fact]
+        public void WarehouseCombosListThoseOfTheLinePlantThatHoldItsPart()
+        {
+            using (Screen screen = AtLine(1))
+            {
+                Assert.Equal(new[] { "CHI", "O'HARE" }, List(screen.Detail.cboWarehouseCode, "WarehouseCode"));
+                Assert.Equal(new[] { "CHI", "O'HARE" }, List(screen.Sheets.linePanel1.summaryListPanel1.cboWarehouseCode, "WarehouseCode"));
+                Assert.Equal(new[] { "CHI", "O'HARE" }, List(Field<EpiUltraCombo>(screen, "cboStageWhse"), "WarehouseCode"));
+                screen.DetailView.Row = 1;
+                Assert.Equal(new[] { "CHI" }, List(screen.Detail.cboWarehouseCode, "WarehouseCode"));
+            }
+        }
+
+        [Fact]
+        public void TheBinButtonSearchesTheStagingWarehouseAndFillsTheBin()
+        {
+            using (Screen screen = AtLine(1))
+            {
+                string[] bins = null;
+                screen.Answers.Enqueue(form =>
+                {
+                    Ice.Lib.Searches.EpiSearchForm search = (Ice.Lib.Searches.EpiSearchForm)form;
+                    bins = search.Results.Rows.Cast<DataRow>().Select(r => r["BinNum"].ToString()).ToArray();
+                    search.Picked.AddRange(search.Results.Select("BinNum = 'OH-2'"));
+                    return DialogResult.OK;
+                });
+                Field<EpiButton>(screen, "btnShipping").PerformClick();
+                Assert.Equal(new[] { "OH-1", "OH-2" }, bins);
+                Assert.Equal("OH-2", screen.Line["StagingBinNum"]);
+                Assert.Equal("Depot bay 2", Field<EpiTextBox>(screen, "txtBinDesc").Text);
+
+                Field<EpiUltraCombo>(screen, "cboStageWhse").Value = "CHI";
+                Assert.Equal("CHI", screen.Line["StagingWarehouseCode"]);
+                Assert.Equal("", screen.Line["StagingBinNum"]);
+            }
+        }
+
+        [Fact]
+        public void WithNoLineTheBinSearchDoesNotOpen()
+        {
+            using (Screen screen = new Screen("1001"))
+            {
+                screen.Sheets.ActivateSheet("tfoLines");
+                screen.Click("EpiAddNewnewHeader");
+                Screen.Invoke(screen.Trans, "OnButtonClick", "detailView.BinNum");
+                Assert.Empty(screen.Shown);
+            }
+        }
+
+        [Fact]
+        public void ThePlanningContractIsCheckedLinkedAndUnlinked()
+        {
+            using (Screen screen = AtLine(2))
+            {
+                Field<EpiCheckBox>(screen, "chkLinkToContract").Checked = false;
+                Assert.Equal("", screen.Line["TransferContractID"]);
+
+                EpiTextBox contract = Field<EpiTextBox>(screen, "txtContractID");
+                screen.Answer(DialogResult.OK);
+                Screen.Type(contract, "C3");
+                Assert.Equal(EpiString.GetString("planningContractInvalid"), screen.Shown.Single());
+                Assert.Equal("", screen.Line["TransferContractID"]);
+
+                Screen.Type(contract, "C2");
+                Assert.Equal("C2", screen.Line["TransferContractID"]);
+                Assert.True((bool)screen.Line["TransferLinkToContract"]);
+            }
+        }
+
+        [Fact]
+        public void TheContractButtonAndContextMenuSearchActiveContractsOfTheLinePlant()
+        {
+            using (Screen screen = AtLine(1))
+            {
+                string[] found = null;
+                screen.Answers.Enqueue(form =>
+                {
+                    Ice.Lib.Searches.EpiSearchForm search = (Ice.Lib.Searches.EpiSearchForm)form;
+                    found = search.Results.Rows.Cast<DataRow>().Select(r => r["ContractID"].ToString()).ToArray();
+                    search.Picked.AddRange(search.Results.Select("ContractID = 'C2'"));
+                    return DialogResult.OK;
+                });
+                Field<EpiButton>(screen, "btnPlanContract").PerformClick();
+                Assert.Equal(new[] { "C2" }, found);
+                Assert.Equal("C2", screen.Line["TransferContractID"]);
+
+                screen.DetailView.Row = 1;
+                screen.Answer(DialogResult.Cancel);
+                Field<EpiTextBox>(screen, "txtContractID").ContextMenuStrip.Items[0].PerformClick();
+                Assert.Equal("C2", screen.Line["TransferContractID"]);
+            }
+        }
+
+        [Fact]
+        public void TheWorkBenchToolOpensTheWorkbench()
+        {
+            using (Screen screen = new Screen())
+            {
+                screen.Click("WorkBench");
+                Form workbench = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Erp.UI.TransferOrderWorkBenchEntry");
+                workbench.Close();
+                Assert.Equal(EpiString.GetString("ready"), Screen.Get<Infragistics.Win.UltraWinStatusBar.UltraStatusBar>(screen.Form, "baseStatusBar").Panels["sbpStatus"].Text);
+            }
+        }
+    }
+}
