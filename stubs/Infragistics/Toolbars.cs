@@ -383,14 +383,15 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
-        // Caption: the root's, or the instance's own when the root has none; Enabled and Visible: the root's.
+        // Caption: the root's, or the instance's own when the root has none (a split button without
+        // one shows its arrow only); Enabled and Visible: the root's.
         private void Sync(ToolBase tool, ToolStripItem item)
         {
             SharedProps shared = RootOf(tool).SharedProps;
             string caption = string.IsNullOrEmpty(shared.Caption) ? tool.SharedProps.Caption : shared.Caption;
             if (!(item is ToolStripControlHost))
             {
-                item.Text = string.IsNullOrEmpty(caption) ? tool.Key : caption;
+                item.Text = string.IsNullOrEmpty(caption) && !(item is ToolStripSplitButton) ? tool.Key : caption;
             }
             item.Enabled = shared.Enabled;
             item.Available = shared.Visible;

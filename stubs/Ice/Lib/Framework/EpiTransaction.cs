@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using Ice.Common;
 using Ice.Lib.Searches;
@@ -272,16 +271,10 @@ namespace Ice.Lib.Framework
             return true;
         }
 
-        /// <summary>Drops the unsaved edits of the data the views show.</summary>
+        /// <summary>Drops the unsaved edits of the data the main view belongs to.</summary>
         public void undoChanges()
         {
-            foreach (DataSet data in Views.Values.Select(v => v.dataView.Table.DataSet).Where(d => d != null).Distinct())
-            {
-                if (MainDataView != null && data == MainDataView.dataView.Table.DataSet)
-                {
-                    data.RejectChanges();
-                }
-            }
+            MainDataView.dataView.Table.DataSet.RejectChanges();
         }
 
         public void ClearDataSets()
