@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
 using System.Linq;
 using Erp.BO;
 using Erp.UI.Searches;
@@ -18,33 +17,26 @@ namespace Erp.Adapters
         // writes set off do nothing.
         private bool working;
 
-        public TransferOrderEntryAdapter(object sender) : base(sender)
+        public TransferOrderEntryAdapter(object sender) : base(sender, "TFOrdHed", "TFOrdNum", null)
         {
             TransferOrderEntryData = new TransferOrderEntryDataSet();
-            TFOrdHedList = new TFOrdHedListDataSet();
         }
 
         public TransferOrderEntryDataSet TransferOrderEntryData { get; private set; }
-
-        public TFOrdHedListDataSet TFOrdHedList { get; private set; }
 
         #region New rows
 
         /// <summary>Adds a new order to the session plant, entered today by the session user.</summary>
         public bool GetNewTFOrdHed()
         {
-            ServerData server = Server;
             DataRow head = new TFOrdHedDataTable().NewRow();
-            head["Company"] = Session.CompanyID ?? "";
-            head["ToPlant"] = Session.PlantID ?? "";
-            head["EntryPerson"] = Session.UserID ?? "";
-            head["EntryPersonName"] = Session.UserName ?? "";
+            head["Company"] = Session.CompanyID;
+            head["ToPlant"] = Session.PlantID;
+            head["EntryPerson"] = Session.UserID;
+            head["EntryPersonName"] = Session.UserName;
             head["OrderDate"] = DateTime.Today;
-            head["OpenOrder"] = true;
-            head["Shipped"] = false;
-            head["SysRowID"] = Guid.NewGuid().ToString();
             head["RowMod"] = "A";
-            FillHead(server, head);
+            FillHead(Server, head);
             TransferOrderEntryData.TFOrdHed.Rows.Add(head.ItemArray);
             return true;
         }
@@ -52,30 +44,16 @@ namespace Erp.Adapters
         /// <summary>Adds the next line to a loaded order, open, with the order's plants and ship via.</summary>
         public bool GetNewTFOrdDtlOrdNum(string ordNum)
         {
-            ServerData server = Server;
             DataRow head = ClientHead(ordNum);
-            if (head == null || ordNum == "")
-            {
-                throw new BusinessObjectException(string.Format("Transfer order {0} is not loaded and saved.", ordNum));
-            }
-            if (!(bool)head["OpenOrder"])
-            {
-                throw new BusinessObjectException(string.Format("Transfer order {0} is closed, so no line can be added.", ordNum));
-            }
-            int lastLine = ClientLines(ordNum).Select(l => (int)l["TFOrdLine"])
-                .Concat(server.Select("TFOrdDtl", "TFOrdNum = " + ServerData.Quote(ordNum)).Select(l => (int)l["TFOrdLine"]))
-                .DefaultIfEmpty(0).Max();
             DataRow line = new TFOrdDtlDataTable().NewRow();
             line["Company"] = head["Company"];
             line["TFOrdNum"] = ordNum;
-            line["TFOrdLine"] = lastLine + 1;
+            line["TFOrdLine"] = ClientLines(ordNum).Select(l => (int)l["TFOrdLine"]).DefaultIfEmpty(0).Max() + 1;
             line["Plant"] = head["Plant"];
             line["ToPlant"] = head["ToPlant"];
             line["ShipViaCode"] = head["ShipViaCode"];
-            line["OpenLine"] = true;
-            line["SysRowID"] = Guid.NewGuid().ToString();
             line["RowMod"] = "A";
-            FillLine(server, line, true);
+            FillLine(Server, line);
             TransferOrderEntryData.TFOrdDtl.Rows.Add(line.ItemArray);
             return true;
         }
@@ -85,88 +63,66 @@ namespace Erp.Adapters
         #region Update and delete
 
         /// <summary>
-        /// Checks the added and changed rows, then stores them and the deleted ones: a new order
-        /// gets the next number, an order is open while any of its lines is. Afterwards the rows
-        /// carry no RowMod and no changes.
+        /// Checks the added and changed rows (a header needs a from plant other than the to plant,
+        /// a line a part), then stores them and the deleted ones: a new order gets the next
+        /// number, an order is open while any of its lines is. Afterwards the rows carry no RowMod
+        /// and no changes.
         /// </summary>
         public bool Update()
         {
             ServerData server = Server;
             TFOrdHedDataTable heads = TransferOrderEntryData.TFOrdHed;
             TFOrdDtlDataTable lines = TransferOrderEntryData.TFOrdDtl;
-            List<DataRow> editedHeads = Edited(heads);
-            List<DataRow> editedLines = Edited(lines);
-            if (editedHeads.Count == 0 && editedLines.Count == 0 && !TransferOrderEntryData.HasChanges(DataRowState.Deleted))
+            foreach (DataRow head in Edited(heads))
             {
-                return true;
+                if (head["Plant"].ToString() == "" || head["Plant"].ToString() == head["ToPlant"].ToString())
+                {
+                    throw new BusinessObjectException("The from plant must be a plant other than the to plant.");
+                }
             }
-            foreach (DataRow head in editedHeads)
+            foreach (DataRow line in Edited(lines))
             {
-                CheckHead(server, head);
+                if (line["PartNum"].ToString() == "")
+                {
+                    throw new BusinessObjectException(string.Format("Line {0} of transfer order {1} needs a part.", line["TFOrdLine"], line["TFOrdNum"]));
+                }
             }
-            foreach (DataRow line in editedLines)
+            foreach (DataRow line in lines.Select("", "", DataViewRowState.Deleted))
             {
-                CheckLine(server, line, editedHeads);
+                Remove(server.Select("TFOrdDtl", LineFilter(line["TFOrdNum", DataRowVersion.Original], line["TFOrdLine", DataRowVersion.Original])));
             }
-            working = true;
-            try
+            foreach (DataRow head in heads.Select("", "", DataViewRowState.Deleted))
             {
-                HashSet<string> touched = new HashSet<string>();
-                foreach (DataRow line in lines.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Deleted))
-                {
-                    string num = line["TFOrdNum", DataRowVersion.Original].ToString();
-                    Remove(server.Select("TFOrdDtl", LineFilter(num, (int)line["TFOrdLine", DataRowVersion.Original])));
-                    touched.Add(num);
-                }
-                foreach (DataRow head in heads.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Deleted))
-                {
-                    string num = head["TFOrdNum", DataRowVersion.Original].ToString();
-                    Remove(server.Select("TFOrdDtl", "TFOrdNum = " + ServerData.Quote(num)));
-                    Remove(server.Select("TFOrdHed", "TFOrdNum = " + ServerData.Quote(num)));
-                    touched.Remove(num);
-                }
-                int next = server["TFOrdHed"].Rows.Cast<DataRow>().Select(h => ToInt(h["TFOrdNum"])).DefaultIfEmpty(0).Max() + 1;
-                foreach (DataRow head in editedHeads)
-                {
-                    string num = head["TFOrdNum"].ToString();
-                    if (num == "")
-                    {
-                        num = (next++).ToString(CultureInfo.InvariantCulture);
-                        ServerData.Set(head, "TFOrdNum", num);
-                    }
-                    Store(server, "TFOrdHed", "TFOrdNum = " + ServerData.Quote(num), head);
-                    touched.Add(num);
-                }
-                foreach (DataRow line in editedLines)
-                {
-                    string num = line["TFOrdNum"].ToString();
-                    Store(server, "TFOrdDtl", LineFilter(num, (int)line["TFOrdLine"]), line);
-                    touched.Add(num);
-                }
-                foreach (string num in touched)
-                {
-                    SetOrderOpen(server, num);
-                }
-                foreach (DataRow head in editedHeads)
-                {
-                    FillHead(server, head);
-                }
-                foreach (DataRow line in editedLines)
-                {
-                    FillLine(server, line, false);
-                }
-                server.Save();
+                RemoveOrder(server, head["TFOrdNum", DataRowVersion.Original]);
             }
-            catch
+            int next = server.Select("TFOrdHed", "").Select(h => int.Parse(h["TFOrdNum"].ToString())).DefaultIfEmpty(0).Max() + 1;
+            foreach (DataRow head in Edited(heads).Where(h => h["TFOrdNum"].ToString() == ""))
             {
-                server.Discard();
-                throw;
+                head["TFOrdNum"] = (next++).ToString();
             }
-            finally
+            foreach (DataRow line in Edited(lines))
             {
-                working = false;
+                Store(server, "TFOrdDtl", LineFilter(line["TFOrdNum"], line["TFOrdLine"]), line);
+                FillLine(server, line);
             }
-            ClearRowMod(heads.Rows.Cast<DataRow>().Concat(lines.Rows.Cast<DataRow>()));
+            foreach (DataRow head in heads.Select())
+            {
+                DataRow[] stored = server.Select("TFOrdDtl", ServerData.Is("TFOrdNum", head["TFOrdNum"]));
+                if (stored.Length > 0)
+                {
+                    ServerData.Set(head, "OpenOrder", stored.Any(l => (bool)l["OpenLine"]));
+                }
+            }
+            foreach (DataRow head in Edited(heads))
+            {
+                Store(server, "TFOrdHed", ServerData.Is("TFOrdNum", head["TFOrdNum"]), head);
+                FillHead(server, head);
+            }
+            server.Save();
+            foreach (DataRow row in heads.Select().Concat(lines.Select()))
+            {
+                ServerData.Set(row, "RowMod", "");
+            }
             TransferOrderEntryData.AcceptChanges();
             return true;
         }
@@ -175,43 +131,20 @@ namespace Erp.Adapters
         public bool Delete(DataRow row)
         {
             ServerData server = Server;
-            DataRowVersion version = row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current;
-            string num = row["TFOrdNum", version].ToString();
+            string num = row["TFOrdNum"].ToString();
             if (row.Table.TableName == "TFOrdHed")
             {
-                if ((bool)row["Shipped", version])
+                RemoveOrder(server, num);
+                foreach (DataRow line in ClientLines(num))
                 {
-                    throw new BusinessObjectException(string.Format("Transfer order {0} has been shipped and cannot be deleted.", num));
+                    Drop(line);
                 }
-                if (num != "")
-                {
-                    Remove(server.Select("TFOrdDtl", "TFOrdNum = " + ServerData.Quote(num)));
-                    Remove(server.Select("TFOrdHed", "TFOrdNum = " + ServerData.Quote(num)));
-                    server.Save();
-                    foreach (DataRow line in ClientLines(num))
-                    {
-                        Drop(line);
-                    }
-                }
-                Drop(row);
-                return true;
             }
-            int lineNum = (int)row["TFOrdLine", version];
-            if ((decimal)row["OurStockShippedQty", version] > 0)
+            else
             {
-                throw new BusinessObjectException(string.Format("Line {0} of transfer order {1} has been shipped and cannot be deleted.", lineNum, num));
+                Remove(server.Select("TFOrdDtl", LineFilter(num, row["TFOrdLine"])));
             }
-            Remove(server.Select("TFOrdDtl", LineFilter(num, lineNum)));
             Drop(row);
-            working = true;
-            try
-            {
-                SetOrderOpen(server, num);
-            }
-            finally
-            {
-                working = false;
-            }
             server.Save();
             return true;
         }
@@ -223,48 +156,34 @@ namespace Erp.Adapters
         /// <summary>Adds the order and its lines to the loaded rows (in place of a copy already loaded).</summary>
         public bool GetByID(string id)
         {
-            ServerData server = Server;
-            string num = (id ?? "").Trim();
-            if (server.Find("TFOrdHed", "TFOrdNum = " + ServerData.Quote(num)) == null)
+            if (Server.Find("TFOrdHed", ServerData.Is("TFOrdNum", id)) == null)
             {
-                throw new BusinessObjectException(string.Format("Transfer order {0} was not found.", num));
+                throw new BusinessObjectException(string.Format("Transfer order {0} was not found.", id));
             }
-            Load(server, new string[] { num });
+            Load(new string[] { id });
             return true;
         }
 
         /// <summary>Loads, in place of what was loaded, the orders the search's filter picks.</summary>
         public bool GetRows(SearchOptions options, ref bool morePages)
         {
-            ServerData server = Server;
-            morePages = false;
             ClearData();
-            List<string> nums = Numbers(Headers(server, options == null ? "" : options.PreLoadSearchFilter));
-            Load(server, nums);
+            List<string> nums = Numbers(options.PreLoadSearchFilter);
+            Load(nums);
             return nums.Count > 0;
         }
 
-        /// <summary>The orders to or from the session plant that the where clause picks (a page of them when pageSize > 0).</summary>
+        /// <summary>The orders to or from the session plant that the where clause picks.</summary>
         public DataSet GetRowsCustomPlants(string whereClause, int pageSize, int absolutePage, ref bool morePages)
         {
-            ServerData server = Server;
-            string plant = ServerData.Quote(Session.PlantID);
-            List<string> nums = Numbers(Headers(server, ServerData.And("Plant = " + plant + " OR ToPlant = " + plant, whereClause)));
-            morePages = false;
-            if (pageSize > 0)
-            {
-                int skip = Math.Max(absolutePage - 1, 0) * pageSize;
-                morePages = nums.Count > skip + pageSize;
-                nums = nums.Skip(skip).Take(pageSize).ToList();
-            }
-            return Orders(server, nums);
+            string plant = Session.PlantID;
+            return Orders(Numbers(ServerData.And(ServerData.Is("Plant", plant) + " OR " + ServerData.Is("ToPlant", plant), whereClause)));
         }
 
         /// <summary>The orders of a "~"-separated list of numbers, with their lines.</summary>
         public TransferOrderEntryDataSet GetRowsCustom(string orderNums, int pageSize, int absolutePage, ref bool morePages)
         {
-            morePages = false;
-            return Orders(Server, (orderNums ?? "").Split('~').Select(n => n.Trim()).Where(n => n != ""));
+            return Orders(orderNums.Split('~'));
         }
 
         public void ClearData()
@@ -290,33 +209,25 @@ namespace Erp.Adapters
             warningMsg = "";
             promptMsg = "";
             isInteractive = false;
-            DataRow part = null;
-            if (!string.IsNullOrEmpty(sysRowID))
-            {
-                DataRow xref = server.Find("PartXRef", "SysRowID = " + ServerData.Quote(sysRowID));
-                part = xref == null ? null : PartRow(server, xref["PartNum"].ToString());
-            }
+            DataRow picked = server.Find("PartXRef", ServerData.Is("SysRowID", sysRowID));
+            DataRow part = PartRow(server, picked == null ? partNum : picked["PartNum"]);
             if (part == null)
             {
-                part = PartRow(server, partNum);
-            }
-            if (part == null)
-            {
-                DataRow[] xrefs = server.Select("PartXRef", "XRefPartNum = " + ServerData.Quote(partNum));
+                DataRow[] xrefs = server.Select("PartXRef", ServerData.Is("XRefPartNum", partNum));
                 if (xrefs.Length > 1)
                 {
                     isInteractive = true;
                     return true;
                 }
-                part = xrefs.Length == 1 ? PartRow(server, xrefs[0]["PartNum"].ToString()) : null;
-            }
-            if (part == null)
-            {
-                return false;
+                if (xrefs.Length == 0)
+                {
+                    return false;
+                }
+                part = PartRow(server, xrefs[0]["PartNum"]);
             }
             partNum = part["PartNum"].ToString();
             DataRow line = EditedLine(ds.TFOrdDtl);
-            if (line != null && string.Equals(line["PartNum"].ToString(), partNum, StringComparison.OrdinalIgnoreCase))
+            if (line["PartNum"].ToString() == partNum)
             {
                 // The line holds this part already (the screen writes it back once accepted):
                 // nothing changes, so nothing to warn about again.
@@ -330,28 +241,13 @@ namespace Erp.Adapters
             {
                 promptMsg = string.Format("Part {0} is on hold. Use it anyway?", partNum);
             }
-            if (line != null)
+            string newPartNum = partNum;
+            Work(() =>
             {
-                working = true;
-                try
-                {
-                    PartColumns(server, line, part);
-                    ServerData.Set(line, "SellingQtyUOM", line["PartDescSalesUM"]);
-                    DataRow[] whses = server.Select("PartWhse", "Plant = " + ServerData.Quote(line["Plant"].ToString())
-                        + " AND PartNum = " + ServerData.Quote(partNum), "WarehouseCode");
-                    if (!whses.Any(w => w["WarehouseCode"].ToString() == line["WarehouseCode"].ToString()))
-                    {
-                        ServerData.Set(line, "WarehouseCode", whses.Length > 0 ? whses[0]["WarehouseCode"].ToString() : "");
-                        ServerData.Set(line, "WarehouseCodeDescription", server.Text("Warehouse",
-                            "WarehouseCode = " + ServerData.Quote(line["WarehouseCode"].ToString()), "Description"));
-                    }
-                    WorkOutQty(server, line, part);
-                }
-                finally
-                {
-                    working = false;
-                }
-            }
+                PartColumns(line, part);
+                ServerData.Set(line, "SellingQtyUOM", part["SalesUM"]);
+                WorkOutQty(server, line, newPartNum);
+            });
             return true;
         }
 
@@ -369,71 +265,30 @@ namespace Erp.Adapters
         /// <summary>The ship-by date of the edited lines: need-by date less the ship via's transit days.</summary>
         public void GetTransferShipDate(TransferOrderEntryDataSet ds)
         {
-            if (working)
-            {
-                return;
-            }
-            ServerData server = Server;
-            working = true;
-            try
+            Work(() =>
             {
                 foreach (DataRow line in Edited(ds.TFOrdDtl))
                 {
-                    SetShipDate(server, line);
+                    SetShipDate(Server, line);
                 }
-            }
-            finally
-            {
-                working = false;
-            }
+            });
         }
 
-        /// <summary>
-        /// Checks the from plant of the edited orders and fills its description; an order whose
-        /// from plant changed passes it on to its lines (dropping warehouses of the old plant).
-        /// </summary>
+        /// <summary>The from plant's description on the edited orders, and their plant on their lines.</summary>
         public void ChangeFromPlant(TransferOrderEntryDataSet ds)
         {
-            if (working)
-            {
-                return;
-            }
-            ServerData server = Server;
-            working = true;
-            try
+            Work(() =>
             {
                 foreach (DataRow head in Edited(ds.TFOrdHed))
                 {
-                    string plant = head["Plant"].ToString();
-                    if (plant != "")
+                    FillHead(Server, head);
+                    foreach (DataRow line in ClientLines(head["TFOrdNum"].ToString()))
                     {
-                        CheckFromPlant(server, plant, head["ToPlant"].ToString());
-                    }
-                    FillHead(server, head);
-                    if (!Changed(head, "Plant"))
-                    {
-                        continue;
-                    }
-                    foreach (DataRow line in Rows(ds.TFOrdDtl).Where(l => l["TFOrdNum"].ToString() == head["TFOrdNum"].ToString()))
-                    {
-                        ServerData.Set(line, "Plant", plant);
-                        FillLine(server, line, false);
+                        ServerData.Set(line, "Plant", head["Plant"]);
+                        FillLine(Server, line);
                     }
                 }
-                foreach (DataRow line in Edited(ds.TFOrdDtl))
-                {
-                    string plant = line["Plant"].ToString();
-                    if (plant != "")
-                    {
-                        CheckFromPlant(server, plant, line["ToPlant"].ToString());
-                    }
-                    FillLine(server, line, false);
-                }
-            }
-            finally
-            {
-                working = false;
-            }
+            });
         }
 
         /// <summary>
@@ -442,20 +297,13 @@ namespace Erp.Adapters
         /// </summary>
         public void ChangeShipVia()
         {
-            if (working)
+            Work(() =>
             {
-                return;
-            }
-            ServerData server = Server;
-            TransferOrderEntryDataSet ds = TransferOrderEntryData;
-            working = true;
-            try
-            {
-                foreach (DataRow head in Rows(ds.TFOrdHed))
+                foreach (DataRow head in TransferOrderEntryData.TFOrdHed.Select())
                 {
-                    FillHead(server, head);
+                    FillHead(Server, head);
                     string via = head["ShipViaCode"].ToString();
-                    List<DataRow> lines = Rows(ds.TFOrdDtl).Where(l => l["TFOrdNum"].ToString() == head["TFOrdNum"].ToString()).ToList();
+                    DataRow[] lines = ClientLines(head["TFOrdNum"].ToString());
                     if (!Changed(head, "ShipViaCode"))
                     {
                         DataRow changed = lines.FirstOrDefault(l => l.RowState == DataRowState.Added
@@ -466,146 +314,42 @@ namespace Erp.Adapters
                         }
                         via = changed["ShipViaCode"].ToString();
                     }
-                    CheckShipVia(server, via);
-                    foreach (DataRow line in lines.Where(l => IsMarked(l)))
+                    foreach (DataRow line in lines.Where(IsMarked))
                     {
                         ServerData.Set(line, "ShipViaCode", via);
-                        FillLine(server, line, false);
-                        SetShipDate(server, line);
+                        FillLine(Server, line);
+                        SetShipDate(Server, line);
                     }
                 }
-            }
-            finally
-            {
-                working = false;
-            }
+            });
         }
 
-        /// <summary>
-        /// Checks the planning contract of the edited lines: it must be active and of the line's
-        /// plant. A line given a contract is linked to it.
-        /// </summary>
+        /// <summary>Links the edited lines that name a planning contract to it.</summary>
         public void ChangeTransferContractID()
         {
-            if (working)
+            Work(() =>
             {
-                return;
-            }
-            ServerData server = Server;
-            working = true;
-            try
-            {
-                foreach (DataRow line in Edited(TransferOrderEntryData.TFOrdDtl))
+                foreach (DataRow line in Edited(TransferOrderEntryData.TFOrdDtl).Where(l => l["TransferContractID"].ToString() != ""))
                 {
-                    string id = line["TransferContractID"].ToString();
-                    if (id == "")
-                    {
-                        continue;
-                    }
-                    DataRow contract = server.Find("PlanContract", "ContractID = " + ServerData.Quote(id));
-                    if (contract == null || !(bool)contract["Active"]
-                        || !string.Equals(contract["Plant"].ToString(), line["Plant"].ToString(), StringComparison.OrdinalIgnoreCase))
-                    {
-                        throw new BusinessObjectException(string.Format("Planning contract {0} is not an active contract of plant {1}.", id, line["Plant"]));
-                    }
                     ServerData.Set(line, "TransferLinkToContract", true);
                 }
-            }
-            finally
-            {
-                working = false;
-            }
+            });
         }
 
         #endregion
 
         #region Searches
 
-        protected override DataTable ListTable
-        {
-            get { return TFOrdHedList.TFOrdHedList; }
-        }
-
-        protected override DataTable SearchRows()
-        {
-            return Headers(Server, "");
-        }
-
-        protected override Ice.Lib.Searches.EpiSearchForm NewSearchForm()
+        protected override EpiSearchForm NewSearchForm()
         {
             return new TransferOrderSearchForm();
         }
 
         /// <summary>Loads the picked orders in place of what was loaded.</summary>
-        protected override void LoadRows(IList<DataRow> picked)
+        protected override void LoadRows(IEnumerable<DataRow> picked)
         {
             ClearData();
-            Load(Server, picked.Where(r => r.Table.Columns.Contains("TFOrdNum")).Select(r => r["TFOrdNum"].ToString()));
-        }
-
-        #endregion
-
-        #region Checks
-
-        private static void CheckHead(ServerData server, DataRow head)
-        {
-            string num = head["TFOrdNum"].ToString();
-            if (num != "" && head["RowMod"].ToString() != "A" && head.RowState != DataRowState.Added
-                && server.Find("TFOrdHed", "TFOrdNum = " + ServerData.Quote(num)) == null)
-            {
-                throw new BusinessObjectException(string.Format("Transfer order {0} no longer exists.", num));
-            }
-            string plant = head["Plant"].ToString();
-            if (plant == "")
-            {
-                throw new BusinessObjectException("A from plant is required.");
-            }
-            CheckFromPlant(server, plant, head["ToPlant"].ToString());
-            CheckShipVia(server, head["ShipViaCode"].ToString());
-        }
-
-        private static void CheckFromPlant(ServerData server, string plant, string toPlant)
-        {
-            if (server.Find("Plant", "Plant = " + ServerData.Quote(plant)) == null)
-            {
-                throw new BusinessObjectException(string.Format("Plant {0} is not valid.", plant));
-            }
-            if (string.Equals(plant, toPlant, StringComparison.OrdinalIgnoreCase))
-            {
-                throw new BusinessObjectException(string.Format("The from plant must be a plant other than the to plant {0}.", toPlant));
-            }
-        }
-
-        private static void CheckShipVia(ServerData server, string via)
-        {
-            if (via != "" && server.Find("ShipVia", "ShipViaCode = " + ServerData.Quote(via)) == null)
-            {
-                throw new BusinessObjectException(string.Format("Ship via {0} is not valid.", via));
-            }
-        }
-
-        private static void CheckLine(ServerData server, DataRow line, List<DataRow> editedHeads)
-        {
-            string num = line["TFOrdNum"].ToString();
-            string where = string.Format("Line {0} of transfer order {1}", line["TFOrdLine"], num);
-            if (num == "" || (server.Find("TFOrdHed", "TFOrdNum = " + ServerData.Quote(num)) == null
-                && !editedHeads.Any(h => h["TFOrdNum"].ToString() == num)))
-            {
-                throw new BusinessObjectException(where + " belongs to no saved order.");
-            }
-            string partNum = line["PartNum"].ToString();
-            if (partNum == "")
-            {
-                throw new BusinessObjectException(where + " needs a part.");
-            }
-            if (PartRow(server, partNum) == null)
-            {
-                throw new BusinessObjectException(string.Format("{0}: part {1} is not valid.", where, partNum));
-            }
-            if ((decimal)line["SellingQty"] < 0)
-            {
-                throw new BusinessObjectException(where + ": the quantity cannot be negative.");
-            }
+            Load(picked.Select(r => r["TFOrdNum"].ToString()));
         }
 
         #endregion
@@ -615,7 +359,7 @@ namespace Erp.Adapters
         /// <summary>The rows being added or changed: RowMod "A" or "U", or an added or changed row state.</summary>
         private static List<DataRow> Edited(DataTable table)
         {
-            return Rows(table).Where(r => IsMarked(r) || r.RowState == DataRowState.Added || r.RowState == DataRowState.Modified).ToList();
+            return table.Select().Where(r => IsMarked(r) || r.RowState == DataRowState.Added || r.RowState == DataRowState.Modified).ToList();
         }
 
         /// <summary>The line being edited: the last one added, else the last one changed.</summary>
@@ -633,11 +377,6 @@ namespace Erp.Adapters
             return rowMod == "A" || rowMod == "U";
         }
 
-        private static IEnumerable<DataRow> Rows(DataTable table)
-        {
-            return table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && r.RowState != DataRowState.Detached);
-        }
-
         /// <summary>True when the column of an added row, or a changed column of a saved row.</summary>
         private static bool Changed(DataRow row, string column)
         {
@@ -647,60 +386,45 @@ namespace Erp.Adapters
 
         private DataRow ClientHead(string num)
         {
-            return Rows(TransferOrderEntryData.TFOrdHed).FirstOrDefault(h => h["TFOrdNum"].ToString() == num);
+            return TransferOrderEntryData.TFOrdHed.Select(ServerData.Is("TFOrdNum", num)).FirstOrDefault();
         }
 
-        private List<DataRow> ClientLines(string num)
+        private DataRow[] ClientLines(string num)
         {
-            return Rows(TransferOrderEntryData.TFOrdDtl).Where(l => l["TFOrdNum"].ToString() == num).ToList();
+            return TransferOrderEntryData.TFOrdDtl.Select(ServerData.Is("TFOrdNum", num));
         }
 
-        private static DataRow PartRow(ServerData server, string partNum)
+        private static DataRow PartRow(ServerData server, object partNum)
         {
-            return string.IsNullOrEmpty(partNum) ? null : server.Find("Part", "PartNum = " + ServerData.Quote(partNum));
+            return server.Find("Part", ServerData.Is("PartNum", partNum));
         }
 
-        private static string LineFilter(string num, int line)
+        private static string LineFilter(object num, object line)
         {
-            return "TFOrdNum = " + ServerData.Quote(num) + " AND TFOrdLine = " + line.ToString(CultureInfo.InvariantCulture);
+            return ServerData.Is("TFOrdNum", num) + " AND TFOrdLine = " + line;
         }
 
-        private static int ToInt(object value)
+        private static void Remove(DataRow[] rows)
         {
-            int number;
-            return int.TryParse(value.ToString(), NumberStyles.Integer, CultureInfo.InvariantCulture, out number) ? number : 0;
-        }
-
-        private static void Remove(IEnumerable<DataRow> rows)
-        {
-            foreach (DataRow row in rows.ToList())
+            foreach (DataRow row in rows)
             {
                 row.Delete();
             }
+        }
+
+        private static void RemoveOrder(ServerData server, object num)
+        {
+            Remove(server.Select("TFOrdDtl", ServerData.Is("TFOrdNum", num)));
+            Remove(server.Select("TFOrdHed", ServerData.Is("TFOrdNum", num)));
         }
 
         /// <summary>Takes a row out of the loaded rows for good.</summary>
         private static void Drop(DataRow row)
         {
-            if (row.RowState == DataRowState.Detached)
-            {
-                return;
-            }
-            if (row.RowState != DataRowState.Deleted)
-            {
-                row.Delete();
-            }
+            row.Delete();
             if (row.RowState != DataRowState.Detached)
             {
                 row.AcceptChanges();
-            }
-        }
-
-        private static void ClearRowMod(IEnumerable<DataRow> rows)
-        {
-            foreach (DataRow row in rows.Where(r => r.RowState != DataRowState.Deleted && r.RowState != DataRowState.Detached).ToList())
-            {
-                ServerData.Set(row, "RowMod", "");
             }
         }
 
@@ -711,79 +435,36 @@ namespace Erp.Adapters
             if (stored == null)
             {
                 stored = server[table].NewRow();
-                ServerData.Copy(row, stored);
                 server[table].Rows.Add(stored);
             }
-            else
-            {
-                ServerData.Copy(row, stored);
-            }
+            ServerData.Copy(row, stored);
         }
 
-        /// <summary>An order with lines is open while any line is; the loaded header follows.</summary>
-        private void SetOrderOpen(ServerData server, string num)
+        private List<string> Numbers(string filter)
         {
-            DataRow[] lines = server.Select("TFOrdDtl", "TFOrdNum = " + ServerData.Quote(num));
-            DataRow stored = server.Find("TFOrdHed", "TFOrdNum = " + ServerData.Quote(num));
-            if (lines.Length == 0 || stored == null)
-            {
-                return;
-            }
-            bool open = lines.Any(l => (bool)l["OpenLine"]);
-            stored["OpenOrder"] = open;
-            DataRow head = ClientHead(num);
-            if (head != null && !Equals(head["OpenOrder"], open))
-            {
-                bool clean = head.RowState == DataRowState.Unchanged;
-                head["OpenOrder"] = open;
-                if (clean)
-                {
-                    ServerData.Set(head, "RowMod", "");
-                    head.AcceptChanges();
-                }
-            }
-        }
-
-        private static List<string> Numbers(DataTable headers)
-        {
-            return headers.Rows.Cast<DataRow>().Select(h => h["TFOrdNum"].ToString()).ToList();
-        }
-
-        /// <summary>Every stored order header, as the screen sees it, that the filter picks.</summary>
-        private static DataTable Headers(ServerData server, string filter)
-        {
-            TFOrdHedDataTable heads = new TFOrdHedDataTable();
-            foreach (DataRow stored in server["TFOrdHed"].Rows)
-            {
-                DataRow head = heads.NewRow();
-                ServerData.Copy(stored, head);
-                FillHead(server, head);
-                heads.Rows.Add(head);
-            }
-            heads.AcceptChanges();
-            return new DataView(heads, filter ?? "", "TFOrdNum", DataViewRowState.CurrentRows).ToTable();
+            return Server.Select("TFOrdHed", filter, "TFOrdNum").Select(h => h["TFOrdNum"].ToString()).ToList();
         }
 
         /// <summary>The orders with their lines, as the screen sees them.</summary>
-        private static TransferOrderEntryDataSet Orders(ServerData server, IEnumerable<string> nums)
+        private TransferOrderEntryDataSet Orders(IEnumerable<string> nums)
         {
+            ServerData server = Server;
             TransferOrderEntryDataSet ds = new TransferOrderEntryDataSet();
-            foreach (string num in nums.Distinct().OrderBy(n => ToInt(n)).ThenBy(n => n))
+            foreach (string num in nums)
             {
-                DataRow stored = server.Find("TFOrdHed", "TFOrdNum = " + ServerData.Quote(num));
-                if (stored == null)
+                foreach (DataRow stored in server.Select("TFOrdHed", ServerData.Is("TFOrdNum", num)))
                 {
-                    continue;
+                    DataRow head = ds.TFOrdHed.NewRow();
+                    ServerData.Copy(stored, head);
+                    FillHead(server, head);
+                    ds.TFOrdHed.Rows.Add(head);
                 }
-                DataRow head = ds.TFOrdHed.NewRow();
-                ServerData.Copy(stored, head);
-                FillHead(server, head);
-                ds.TFOrdHed.Rows.Add(head);
-                foreach (DataRow storedLine in server.Select("TFOrdDtl", "TFOrdNum = " + ServerData.Quote(num), "TFOrdLine"))
+                foreach (DataRow stored in server.Select("TFOrdDtl", ServerData.Is("TFOrdNum", num), "TFOrdLine"))
                 {
                     DataRow line = ds.TFOrdDtl.NewRow();
-                    ServerData.Copy(storedLine, line);
-                    FillLine(server, line, true);
+                    ServerData.Copy(stored, line);
+                    FillLine(server, line);
+                    line["LineStatus"] = (bool)line["OpenLine"] ? "Open" : "Closed";
                     ds.TFOrdDtl.Rows.Add(line);
                 }
             }
@@ -792,9 +473,9 @@ namespace Erp.Adapters
         }
 
         /// <summary>Puts the orders in the loaded rows, in place of copies already loaded, unchanged.</summary>
-        private void Load(ServerData server, IEnumerable<string> nums)
+        private void Load(IEnumerable<string> nums)
         {
-            TransferOrderEntryDataSet ds = Orders(server, nums);
+            TransferOrderEntryDataSet ds = Orders(nums);
             foreach (DataRow head in ds.TFOrdHed.Rows)
             {
                 string num = head["TFOrdNum"].ToString();
@@ -807,9 +488,6 @@ namespace Erp.Adapters
                 {
                     Drop(loaded);
                 }
-            }
-            foreach (DataRow head in ds.TFOrdHed.Rows)
-            {
                 TransferOrderEntryData.TFOrdHed.LoadDataRow(head.ItemArray, true);
             }
             foreach (DataRow line in ds.TFOrdDtl.Rows)
@@ -820,120 +498,85 @@ namespace Erp.Adapters
 
         private static void FillHead(ServerData server, DataRow head)
         {
-            ServerData.Set(head, "FromPlantDesc", server.Text("Plant", "Plant = " + ServerData.Quote(head["Plant"].ToString()), "Name"));
-            ServerData.Set(head, "ToPlantDesc", server.Text("Plant", "Plant = " + ServerData.Quote(head["ToPlant"].ToString()), "Name"));
-            ServerData.Set(head, "ShipViaDescription", server.Text("ShipVia", "ShipViaCode = " + ServerData.Quote(head["ShipViaCode"].ToString()), "Description"));
+            ServerData.Set(head, "FromPlantDesc", server.Text("Plant", ServerData.Is("Plant", head["Plant"]), "Name"));
+            ServerData.Set(head, "ToPlantDesc", server.Text("Plant", ServerData.Is("Plant", head["ToPlant"]), "Name"));
+            ServerData.Set(head, "ShipViaDescription", server.Text("ShipVia", ServerData.Is("ShipViaCode", head["ShipViaCode"]), "Description"));
         }
 
-        /// <summary>The descriptive columns of a line; a fresh line also gets its status text and line id.</summary>
-        private static void FillLine(ServerData server, DataRow line, bool fresh)
+        /// <summary>The descriptive columns of a line, and the columns of its part.</summary>
+        private static void FillLine(ServerData server, DataRow line)
         {
-            ServerData.Set(line, "FromPlantDesc", server.Text("Plant", "Plant = " + ServerData.Quote(line["Plant"].ToString()), "Name"));
-            ServerData.Set(line, "ToPlantDesc", server.Text("Plant", "Plant = " + ServerData.Quote(line["ToPlant"].ToString()), "Name"));
-            ServerData.Set(line, "ShipViaCodeDescription", server.Text("ShipVia", "ShipViaCode = " + ServerData.Quote(line["ShipViaCode"].ToString()), "Description"));
-            ServerData.Set(line, "WarehouseCodeDescription", server.Text("Warehouse", "WarehouseCode = " + ServerData.Quote(line["WarehouseCode"].ToString()), "Description"));
-            ServerData.Set(line, "StageWhseCodeDescription", server.Text("Warehouse", "WarehouseCode = " + ServerData.Quote(line["StagingWarehouseCode"].ToString()), "Description"));
-            ServerData.Set(line, "StagingBinDesc", server.Text("WhseBin", "WarehouseCode = " + ServerData.Quote(line["StagingWarehouseCode"].ToString())
-                + " AND BinNum = " + ServerData.Quote(line["StagingBinNum"].ToString()), "Description"));
-            DataRow part = PartRow(server, line["PartNum"].ToString());
+            ServerData.Set(line, "FromPlantDesc", server.Text("Plant", ServerData.Is("Plant", line["Plant"]), "Name"));
+            ServerData.Set(line, "ToPlantDesc", server.Text("Plant", ServerData.Is("Plant", line["ToPlant"]), "Name"));
+            ServerData.Set(line, "ShipViaCodeDescription", server.Text("ShipVia", ServerData.Is("ShipViaCode", line["ShipViaCode"]), "Description"));
+            ServerData.Set(line, "WarehouseCodeDescription", server.Text("Warehouse", ServerData.Is("WarehouseCode", line["WarehouseCode"]), "Description"));
+            ServerData.Set(line, "StageWhseCodeDescription", server.Text("Warehouse", ServerData.Is("WarehouseCode", line["StagingWarehouseCode"]), "Description"));
+            ServerData.Set(line, "StagingBinDesc", server.Text("WhseBin", ServerData.Is("WarehouseCode", line["StagingWarehouseCode"])
+                + " AND " + ServerData.Is("BinNum", line["StagingBinNum"]), "Description"));
+            DataRow part = PartRow(server, line["PartNum"]);
             if (part != null)
             {
-                PartColumns(server, line, part);
-            }
-            if (fresh)
-            {
-                line["LineStatus"] = (bool)line["OpenLine"] ? "Open" : "Closed";
-                line["TFLineNum"] = line["TFOrdNum"] + "-" + line["TFOrdLine"];
+                PartColumns(line, part);
             }
         }
 
-        private static void PartColumns(ServerData server, DataRow line, DataRow part)
+        private static void PartColumns(DataRow line, DataRow part)
         {
-            string ium = part["IUM"].ToString();
-            string salesUM = part["SalesUM"].ToString() == "" ? ium : part["SalesUM"].ToString();
-            ServerData.Set(line, "PartDescPartDescription", part["PartDescription"]);
-            ServerData.Set(line, "PartDescIUM", ium);
-            ServerData.Set(line, "PartDescSalesUM", salesUM);
-            ServerData.Set(line, "PartDescSellingFactor", ConvFactor(server, part, salesUM) ?? 1m);
-            ServerData.Set(line, "PartDescPricePerCode", "E");
-            ServerData.Set(line, "PartDescTrackLots", part["TrackLots"]);
-            ServerData.Set(line, "PartDescTrackSerialNum", part["TrackSerialNum"]);
-            ServerData.Set(line, "PartDescTrackDimension", part["TrackDimension"]);
-            ServerData.Set(line, "InvtyUOM", ium);
-            ServerData.Set(line, "OurStockQtyUOM", ium);
-        }
-
-        /// <summary>How many of the part's inventory units one unit holds; null for a unit the part lacks.</summary>
-        private static decimal? ConvFactor(ServerData server, DataRow part, string uom)
-        {
-            if (uom == "" || string.Equals(uom, part["IUM"].ToString(), StringComparison.OrdinalIgnoreCase))
+            foreach (string column in new string[] { "PartDescription", "IUM", "SalesUM", "TrackLots", "TrackSerialNum", "TrackDimension" })
             {
-                return 1m;
+                ServerData.Set(line, "PartDesc" + column, part[column]);
             }
-            DataRow row = server.Find("PartUOM", "PartNum = " + ServerData.Quote(part["PartNum"].ToString())
-                + " AND UOMCode = " + ServerData.Quote(uom));
-            return row == null ? (decimal?)null : (decimal)row["ConvFactor"];
-        }
-
-        private void ChangeQty(TransferOrderEntryDataSet ds)
-        {
-            if (working)
-            {
-                return;
-            }
-            ServerData server = Server;
-            working = true;
-            try
-            {
-                foreach (DataRow line in Edited(ds.TFOrdDtl))
-                {
-                    DataRow part = PartRow(server, line["PartNum"].ToString());
-                    if (part != null)
-                    {
-                        WorkOutQty(server, line, part);
-                    }
-                }
-            }
-            finally
-            {
-                working = false;
-            }
-        }
-
-        private static void WorkOutQty(ServerData server, DataRow line, DataRow part)
-        {
-            string uom = line["SellingQtyUOM"].ToString();
-            decimal? factor = ConvFactor(server, part, uom);
-            if (factor == null)
-            {
-                throw new BusinessObjectException(string.Format("Unit {0} is not a unit of part {1}.", uom, part["PartNum"]));
-            }
-            decimal qty = (decimal)line["SellingQty"];
-            if (qty < 0)
-            {
-                throw new BusinessObjectException("The quantity cannot be negative.");
-            }
-            ServerData.Set(line, "ThisOrderInvtyQty", qty * factor.Value);
-            ServerData.Set(line, "OurStockQty", qty * factor.Value);
             ServerData.Set(line, "InvtyUOM", part["IUM"]);
             ServerData.Set(line, "OurStockQtyUOM", part["IUM"]);
         }
 
-        private void SetShipDate(ServerData server, DataRow line)
+        private void ChangeQty(TransferOrderEntryDataSet ds)
+        {
+            Work(() =>
+            {
+                foreach (DataRow line in Edited(ds.TFOrdDtl))
+                {
+                    WorkOutQty(Server, line, line["PartNum"]);
+                }
+            });
+        }
+
+        /// <summary>The inventory quantity of the line: its selling quantity in the part's inventory unit.</summary>
+        private static void WorkOutQty(ServerData server, DataRow line, object partNum)
+        {
+            DataRow unit = server.Find("PartUOM", ServerData.Is("PartNum", partNum) + " AND " + ServerData.Is("UOMCode", line["SellingQtyUOM"]));
+            decimal qty = (decimal)line["SellingQty"] * (unit == null ? 1m : (decimal)unit["ConvFactor"]);
+            ServerData.Set(line, "ThisOrderInvtyQty", qty);
+            ServerData.Set(line, "OurStockQty", qty);
+        }
+
+        private static void SetShipDate(ServerData server, DataRow line)
         {
             if (line.IsNull("NeedByDate"))
             {
                 return;
             }
-            string via = line["ShipViaCode"].ToString();
-            if (via == "")
-            {
-                DataRow head = ClientHead(line["TFOrdNum"].ToString());
-                via = head == null ? "" : head["ShipViaCode"].ToString();
-            }
-            DataRow shipVia = server.Find("ShipVia", "ShipViaCode = " + ServerData.Quote(via));
+            DataRow shipVia = server.Find("ShipVia", ServerData.Is("ShipViaCode", line["ShipViaCode"]));
             int days = shipVia == null ? 0 : (int)shipVia["TransitDays"];
             ServerData.Set(line, "RequestDate", ((DateTime)line["NeedByDate"]).AddDays(-days));
+        }
+
+        /// <summary>Runs the work unless the adapter is at work already.</summary>
+        private void Work(Action work)
+        {
+            if (working)
+            {
+                return;
+            }
+            working = true;
+            try
+            {
+                work();
+            }
+            finally
+            {
+                working = false;
+            }
         }
 
         #endregion

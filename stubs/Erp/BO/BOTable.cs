@@ -8,11 +8,31 @@ namespace Erp.BO
 {
     public class BOTable : DataTable
     {
-        protected BOTable(string tableName, params string[] columns)
+        /// <summary>
+        /// A table of the columns "Name[:type][=default]", type one of string (the default), int,
+        /// long, decimal, bool, date. Strings default to "", numbers to 0, bools to false, dates
+        /// to DBNull.
+        /// </summary>
+        public BOTable(string tableName, params string[] columns)
         {
             TableName = tableName;
             Locale = CultureInfo.InvariantCulture;
-            AddColumns(this, columns);
+            foreach (string spec in columns)
+            {
+                string[] nameAndDefault = spec.Split('=');
+                string[] nameAndType = nameAndDefault[0].Split(':');
+                string type = nameAndType.Length > 1 ? nameAndType[1] : "string";
+                DataColumn column = Columns.Add(nameAndType[0], TypeOf(type));
+                if (column.DataType == typeof(DateTime))
+                {
+                    column.DateTimeMode = DataSetDateTime.Unspecified;
+                }
+                else
+                {
+                    string def = nameAndDefault.Length > 1 ? nameAndDefault[1] : type == "string" ? "" : type == "bool" ? "false" : "0";
+                    column.DefaultValue = Convert.ChangeType(def, column.DataType, CultureInfo.InvariantCulture);
+                }
+            }
         }
 
         public int Count
@@ -23,43 +43,6 @@ namespace Erp.BO
         public DataRow this[int index]
         {
             get { return Rows[index]; }
-        }
-
-        /// <summary>
-        /// Adds columns from specs "Name[:type][=default]", type one of string (the default),
-        /// int, long, decimal, bool, date. Strings default to "", numbers to 0, bools to false,
-        /// dates to DBNull.
-        /// </summary>
-        public static void AddColumns(DataTable table, params string[] columns)
-        {
-            foreach (string spec in columns)
-            {
-                string name = spec;
-                string type = "string";
-                string def = null;
-                int eq = name.IndexOf('=');
-                if (eq >= 0)
-                {
-                    def = name.Substring(eq + 1);
-                    name = name.Substring(0, eq);
-                }
-                int colon = name.IndexOf(':');
-                if (colon >= 0)
-                {
-                    type = name.Substring(colon + 1);
-                    name = name.Substring(0, colon);
-                }
-                DataColumn column = table.Columns.Add(name, TypeOf(type));
-                if (column.DataType == typeof(DateTime))
-                {
-                    column.DateTimeMode = DataSetDateTime.Unspecified;
-                }
-                else
-                {
-                    column.DefaultValue = Convert.ChangeType(def ?? (type == "string" ? "" : type == "bool" ? "false" : "0"),
-                        column.DataType, CultureInfo.InvariantCulture);
-                }
-            }
         }
 
         private static Type TypeOf(string type)

@@ -1,7 +1,6 @@
 // Stand-in for the server's typed transfer order data set: the order headers (TFOrdHed) and
 // lines (TFOrdDtl) with every column the screen names.
 using System.Data;
-using System.Globalization;
 
 namespace Erp.BO
 {
@@ -9,8 +8,6 @@ namespace Erp.BO
     {
         public TransferOrderEntryDataSet()
         {
-            DataSetName = "TransferOrderEntryDataSet";
-            Locale = CultureInfo.InvariantCulture;
             Tables.Add(new TFOrdHedDataTable());
             Tables.Add(new TFOrdDtlDataTable());
         }
@@ -24,8 +21,6 @@ namespace Erp.BO
         {
             get { return (TFOrdDtlDataTable)Tables["TFOrdDtl"]; }
         }
-
-        public override SchemaSerializationMode SchemaSerializationMode { get; set; }
     }
 
     public class TFOrdHedDataTable : BOTable

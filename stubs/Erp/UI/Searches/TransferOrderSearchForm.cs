@@ -1,5 +1,4 @@
-// Stand-in for the host's transfer order search dialog: the plain search dialog with the
-// order columns.
+// Stand-in for the host's transfer order search dialog: the plain search dialog, for orders.
 using Ice.Lib.Searches;
 
 namespace Erp.UI.Searches
@@ -9,15 +8,6 @@ namespace Erp.UI.Searches
         public TransferOrderSearchForm()
         {
             Text = "Transfer Order Search";
-        }
-
-        protected override string[] ResultColumns
-        {
-            get
-            {
-                return new string[] { "TFOrdNum", "Plant", "FromPlantDesc", "ToPlant", "ToPlantDesc",
-                    "ShipViaCode", "OrderDate", "OpenOrder", "Shipped" };
-            }
         }
     }
 }

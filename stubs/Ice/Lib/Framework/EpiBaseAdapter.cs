@@ -32,12 +32,12 @@ namespace Ice.Lib.Framework
             get { return SearchForm; }
         }
 
-        public virtual bool BOConnect()
+        public bool BOConnect()
         {
             return true;
         }
 
-        public virtual void ClearList()
+        public void ClearList()
         {
             if (ListTable != null)
             {
@@ -51,7 +51,7 @@ namespace Ice.Lib.Framework
         /// the list data set (ListDataSet) or are loaded as the adapter's rows (RowsDataSet);
         /// anything but OK changes nothing.
         /// </summary>
-        public virtual DialogResult InvokeSearch(SearchOptions options)
+        public DialogResult InvokeSearch(SearchOptions options)
         {
             DataTable found = Found(options);
             List<DataRow> picked;
@@ -70,16 +70,11 @@ namespace Ice.Lib.Framework
                 EpiSearchForm form = SearchForm ?? NewSearchForm();
                 form.MultiSelect = options.SelectMode == SelectMode.MultiSelect;
                 form.Results = found;
-                form.Picked.Clear();
                 result = DialogSeam.Show(form);
-                picked = form.Picked.ToList();
+                picked = form.Picked;
                 if (form != SearchForm)
                 {
                     form.Dispose();
-                }
-                if (options.SelectMode == SelectMode.SingleSelect && picked.Count > 1)
-                {
-                    picked.RemoveRange(1, picked.Count - 1);
                 }
             }
             if (result == DialogResult.OK)
@@ -97,10 +92,7 @@ namespace Ice.Lib.Framework
         }
 
         /// <summary>The table the list data set holds.</summary>
-        protected virtual DataTable ListTable
-        {
-            get { return null; }
-        }
+        protected DataTable ListTable { get; set; }
 
         /// <summary>The rows the adapter searches when the options name no search method.</summary>
         protected virtual DataTable SearchRows()
@@ -113,47 +105,25 @@ namespace Ice.Lib.Framework
             return new EpiSearchForm();
         }
 
-        /// <summary>Loads the picked rows as the adapter's data; adapters without rows list them.</summary>
-        protected virtual void LoadRows(IList<DataRow> picked)
+        /// <summary>Loads the picked rows as the adapter's data.</summary>
+        protected virtual void LoadRows(IEnumerable<DataRow> picked)
         {
-            FillList(picked);
         }
 
         private DataTable Found(SearchOptions options)
         {
-            DataTable table;
-            if (options.SearchMethod != null)
-            {
-                bool morePages = false;
-                DataSet data = options.SearchMethod("", 0, 0, ref morePages);
-                table = data != null && data.Tables.Count > 0 ? data.Tables[0] : new DataTable();
-            }
-            else
-            {
-                table = SearchRows();
-            }
-            return new DataView(table, options.PreLoadSearchFilter ?? "", "", DataViewRowState.CurrentRows).ToTable();
+            bool morePages = false;
+            DataTable table = options.SearchMethod != null ? options.SearchMethod("", 0, 0, ref morePages).Tables[0] : SearchRows();
+            return new DataView(table, options.PreLoadSearchFilter, "", DataViewRowState.CurrentRows).ToTable();
         }
 
-        private void FillList(IList<DataRow> picked)
+        private void FillList(IEnumerable<DataRow> picked)
         {
-            DataTable list = ListTable;
-            if (list == null)
-            {
-                return;
-            }
-            list.Clear();
+            ListTable.Clear();
             foreach (DataRow row in picked)
             {
-                object[] items = new object[list.Columns.Count];
-                foreach (DataColumn column in list.Columns)
-                {
-                    items[column.Ordinal] = row.Table.Columns.Contains(column.ColumnName) && !row.IsNull(column.ColumnName)
-                        ? row[column.ColumnName] : column.DefaultValue;
-                }
-                list.Rows.Add(items);
+                ListTable.LoadDataRow(ListTable.Columns.Cast<DataColumn>().Select(c => row[c.ColumnName]).ToArray(), true);
             }
-            list.AcceptChanges();
         }
     }
 }

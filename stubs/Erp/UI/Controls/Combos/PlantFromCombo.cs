@@ -17,9 +17,7 @@ namespace Erp.UI.Controls.Combos
 
         protected override DataTable GetList(string whereClause, IDictionary<string, string> parameters)
         {
-            DataTable list;
-            ServerData server = ComboData.Server(this, out list);
-            return server == null ? list : server.Query("Plant", whereClause, "Plant");
+            return ComboData.Server(this).Query("Plant", whereClause, "Plant");
         }
     }
 }

@@ -17,14 +17,8 @@ namespace Erp.UI.Controls.Combos
 
         protected override DataTable GetList(string whereClause, IDictionary<string, string> parameters)
         {
-            DataTable list;
-            ServerData server = ComboData.Server(this, out list);
-            if (server == null)
-            {
-                return list;
-            }
-            string plantFilter = "Plant = " + ServerData.Quote(ComboData.Param(parameters, "PlantColumn"));
-            return server.Query("Warehouse", ServerData.And(plantFilter, whereClause), "WarehouseCode");
+            string plantFilter = ServerData.Is("Plant", parameters["PlantColumn"]);
+            return ComboData.Server(this).Query("Warehouse", ServerData.And(plantFilter, whereClause), "WarehouseCode");
         }
     }
 }

@@ -17,19 +17,13 @@ namespace Erp.UI.Controls.Combos
 
         protected override DataTable GetList(string whereClause, IDictionary<string, string> parameters)
         {
-            DataTable list;
-            ServerData server = ComboData.Server(this, out list);
-            if (server == null)
-            {
-                return list;
-            }
-            list = server.Query("PartWhse", whereClause, "WarehouseCode");
+            ServerData server = ComboData.Server(this);
+            DataTable list = server.Query("PartWhse", whereClause, "WarehouseCode");
             list.Columns.Add("Description", typeof(string));
             foreach (DataRow row in list.Rows)
             {
-                row["Description"] = server.Text("Warehouse", "WarehouseCode = " + ServerData.Quote(row["WarehouseCode"].ToString()), "Description");
+                row["Description"] = server.Text("Warehouse", ServerData.Is("WarehouseCode", row["WarehouseCode"]), "Description");
             }
-            list.AcceptChanges();
             return list;
         }
     }

@@ -16,9 +16,7 @@ namespace Erp.UI.Controls.Combos
 
         protected override DataTable GetList(string whereClause, IDictionary<string, string> parameters)
         {
-            DataTable list;
-            ServerData server = ComboData.Server(this, out list);
-            return server == null ? list : server.Query("ShipVia", whereClause, "ShipViaCode");
+            return ComboData.Server(this).Query("ShipVia", whereClause, "ShipViaCode");
         }
     }
 }

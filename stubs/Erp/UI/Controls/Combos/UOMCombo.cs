@@ -17,14 +17,8 @@ namespace Erp.UI.Controls.Combos
 
         protected override DataTable GetList(string whereClause, IDictionary<string, string> parameters)
         {
-            DataTable list;
-            ServerData server = ComboData.Server(this, out list);
-            if (server == null)
-            {
-                return list;
-            }
-            string partFilter = "PartNum = " + ServerData.Quote(ComboData.Param(parameters, "PartNumColName"));
-            return server.Query("PartUOM", ServerData.And(partFilter, whereClause), "ConvFactor, UOMCode");
+            string partFilter = ServerData.Is("PartNum", parameters["PartNumColName"]);
+            return ComboData.Server(this).Query("PartUOM", ServerData.And(partFilter, whereClause), "ConvFactor, UOMCode");
         }
     }
 }
