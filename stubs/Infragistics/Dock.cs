@@ -9,11 +9,12 @@ using Infragistics.Win.UltraWinTabs;
 
 namespace Infragistics.Win.UltraWinDock
 {
-    public enum DockedLocation { Floating, DockedLeft, DockedRight, DockedTop, DockedBottom }
+    public enum DockedLocation { DockedLeft, DockedRight, DockedTop }
 
-    public enum ChildPaneStyle { HorizontalSplit, VerticalSplit, TabGroup, SlidingGroup }
+    /// <summary>HorizontalSplit is the default: an area that is no tab group.</summary>
+    public enum ChildPaneStyle { HorizontalSplit, TabGroup }
 
-    public enum Location { Top, Bottom, Left, Right }
+    public enum Location { Top, Bottom }
 
     public delegate void ControlPaneEventHandler(object sender, ControlPaneEventArgs e);
 
@@ -32,20 +33,17 @@ namespace Infragistics.Win.UltraWinDock
         public Size Size { get; set; }
     }
 
-    /// <summary>One area of the host (a side, or a tab group) with its panes.</summary>
+    /// <summary>One area of the host (the left side, or a tab group) with its panes.</summary>
     public class DockAreaPane : DockablePaneBase
     {
         public DockAreaPane(DockedLocation location, Guid id)
         {
-            DockedLocation = location;
         }
 
-        public DockedLocation DockedLocation { get; }
         public ChildPaneStyle ChildPaneStyle { get; set; }
         public List<DockablePaneBase> Panes { get; } = new List<DockablePaneBase>();
         public Size UnfilledSize { get; set; }
         public Guid DockedBefore { get; set; }
-        internal bool Built;
     }
 
     /// <summary>A pane showing one control; in a tab group it is one tab, captioned Text.</summary>
@@ -65,7 +63,7 @@ namespace Infragistics.Win.UltraWinDock
         /// <summary>Makes this the active pane: selects its tab and raises PaneActivate.</summary>
         public void Activate()
         {
-            Manager?.ActivatePane(this);
+            Manager.ActivatePane(this);
         }
     }
 
@@ -89,22 +87,15 @@ namespace Infragistics.Win.UltraWinDock
             this.manager = manager;
         }
 
-        internal IEnumerable<DockableControlPane> All => manager.DockAreas.SelectMany(a => a.Panes.OfType<DockableControlPane>());
-
-        public int Count => All.Count();
-
-        public bool Exists(string key) => All.Any(p => p.Key == key);
-
         public DockableControlPane this[string key]
         {
-            get { return All.FirstOrDefault(p => p.Key == key) ?? throw new KeyNotFoundException("No dockable pane with key '" + key + "'."); }
+            get { return manager.DockAreas.SelectMany(a => a.Panes.OfType<DockableControlPane>()).First(p => p.Key == key); }
         }
     }
 
     /// <summary>
-    /// At EndInit builds its areas in HostControl (or, when unset, the control holding the placeholders):
-    /// a tab group becomes a TabControl docked Fill with a TabPage per pane, any other area a Panel docked
-    /// to its side; the designer's placeholders are removed.
+    /// At EndInit builds its areas in HostControl: a tab group becomes a TabControl docked Fill with a
+    /// TabPage per pane, any other area a Panel docked Left; the designer's placeholders are removed.
     /// </summary>
     public class UltraDockManager : Component, ISupportInitialize
     {
@@ -117,7 +108,7 @@ namespace Infragistics.Win.UltraWinDock
 
         public UltraDockManager(IContainer container) : this()
         {
-            container?.Add(this);
+            container.Add(this);
         }
 
         public List<DockAreaPane> DockAreas { get; } = new List<DockAreaPane>();
@@ -125,7 +116,7 @@ namespace Infragistics.Win.UltraWinDock
         public Control HostControl { get; set; }
         public DockGroupSettings DefaultGroupSettings { get; } = new DockGroupSettings();
         public DockPaneSettings DefaultPaneSettings { get; } = new DockPaneSettings();
-        public bool ShowCloseButton { get; set; } = true;
+        public bool ShowCloseButton { get; set; }
         public bool UseDefaultContextMenus { get; set; }
 
         public event ControlPaneEventHandler PaneActivate;
@@ -137,44 +128,26 @@ namespace Infragistics.Win.UltraWinDock
         public void EndInit()
         {
             Control host = HostControl;
-            DockableControlPane first = ControlPanes.All.FirstOrDefault(p => p.Control != null);
-            for (Control c = first?.Control.Parent; host == null && c != null; c = c.Parent)
-            {
-                host = c is DockPlaceholder ? null : c;
-            }
-            if (host == null)
-            {
-                return;
-            }
             host.SuspendLayout();
-            foreach (DockPlaceholder placeholder in host.Controls.OfType<DockPlaceholder>().Where(p => p.Owner == null || p.Owner == this).ToArray())
+            foreach (DockPlaceholder placeholder in host.Controls.OfType<DockPlaceholder>().ToArray())
             {
                 host.Controls.Remove(placeholder);
             }
-            var fills = new List<Control>();
-            foreach (DockAreaPane area in DockAreas.Where(a => !a.Built))
+            // In front of what the host holds, the tab groups last, as they fill what is left.
+            foreach (DockAreaPane area in DockAreas.OrderBy(a => a.ChildPaneStyle == ChildPaneStyle.TabGroup))
             {
-                area.Built = true;
                 Control container = area.ChildPaneStyle == ChildPaneStyle.TabGroup ? BuildTabs(area) : BuildSide(area);
                 host.Controls.Add(container);
-                host.Controls.SetChildIndex(container, 0);
-                if (container.Dock == DockStyle.Fill)
-                {
-                    fills.Add(container);
-                }
+                container.BringToFront();
             }
-            fills.ForEach(f => f.BringToFront());
             host.ResumeLayout(true);
         }
 
         private Control BuildSide(DockAreaPane area)
         {
-            var side = area.DockedLocation == DockedLocation.DockedRight ? DockStyle.Right : area.DockedLocation == DockedLocation.DockedTop ? DockStyle.Top
-                : area.DockedLocation == DockedLocation.DockedBottom ? DockStyle.Bottom : DockStyle.Left;
-            var panel = new Panel { Dock = side, Width = area.Size.Width, Height = area.Size.Height };
+            var panel = new Panel { Dock = DockStyle.Left, Width = area.Size.Width };
             foreach (DockableControlPane pane in area.Panes.OfType<DockableControlPane>())
             {
-                pane.Manager = this;
                 Place(pane, panel);
             }
             return panel;
@@ -187,7 +160,7 @@ namespace Infragistics.Win.UltraWinDock
             foreach (DockableControlPane pane in area.Panes.OfType<DockableControlPane>())
             {
                 pane.Manager = this;
-                pane.Page = new TabPage(string.IsNullOrEmpty(pane.Text) ? pane.Key : pane.Text) { Name = pane.Key, Tag = pane };
+                pane.Page = new TabPage(pane.Text) { Name = pane.Key, Tag = pane };
                 Place(pane, pane.Page);
                 tabs.TabPages.Add(pane.Page);
             }
@@ -210,11 +183,8 @@ namespace Infragistics.Win.UltraWinDock
 
         private static void Place(DockableControlPane pane, Control container)
         {
-            if (pane.Control != null)
-            {
-                container.Controls.Add(pane.Control);
-                pane.Control.Dock = DockStyle.Fill;
-            }
+            container.Controls.Add(pane.Control);
+            pane.Control.Dock = DockStyle.Fill;
         }
 
         private void RaiseFor(TabControl tabs, bool always)

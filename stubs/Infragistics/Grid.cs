@@ -10,15 +10,15 @@ using System.Reflection;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public enum HeaderClickAction { Default, Select, SortSingle, SortMulti }
+    public enum HeaderClickAction { SortSingle }
 
-    public enum ViewStyle { SingleBand, MultiBand }
+    public enum ViewStyle { SingleBand }
 
-    public enum ViewStyleBand { Vertical, Horizontal, OutlookGroupBy }
+    public enum ViewStyleBand { Horizontal }
 
-    public enum UpdateMode { OnRowChange, OnCellChange, OnUpdate, OnRowChangeOrLostFocus }
+    public enum UpdateMode { OnUpdate }
 
-    public enum UltraGridAction { EnterEditMode, ExitEditMode }
+    public enum UltraGridAction { EnterEditMode }
 
     public delegate void BeforeRowInsertEventHandler(object sender, BeforeRowInsertEventArgs e);
 
@@ -28,35 +28,14 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class BeforeRowInsertEventArgs : CancelEventArgs
     {
-        public BeforeRowInsertEventArgs(UltraGridBand band)
-        {
-            Band = band;
-        }
-
-        public UltraGridBand Band { get; }
     }
 
     public class BeforeRowsDeletedEventArgs : CancelEventArgs
     {
-        public BeforeRowsDeletedEventArgs(UltraGridRow[] rows)
-        {
-            Rows = rows;
-        }
-
-        public UltraGridRow[] Rows { get; }
-        public bool DisplayPromptMsg { get; set; } = true;
     }
 
     public class ErrorEventArgs : CancelEventArgs
     {
-        public ErrorEventArgs(string errorText, Exception exception)
-        {
-            ErrorText = errorText;
-            Exception = exception;
-        }
-
-        public string ErrorText { get; set; }
-        public Exception Exception { get; }
     }
 
     public class UltraGridOverride
@@ -68,106 +47,47 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraGridColumnHeader
     {
-        private readonly UltraGridColumn column;
-        private string caption;
         internal int? Position;
 
-        internal UltraGridColumnHeader(UltraGridColumn column)
-        {
-            this.column = column;
-        }
-
-        public string Caption
-        {
-            get { return caption; }
-            set { caption = value; column.Changed(); }
-        }
+        public string Caption { get; set; }
 
         public int VisiblePosition
         {
             get { return Position ?? 0; }
-            set { Position = value; column.Changed(); }
+            set { Position = value; }
         }
     }
 
     /// <summary>Settings of one column, applied to the inner grid's column bound to the field named Key.</summary>
     public class UltraGridColumn
     {
-        private bool hidden;
-        private int width;
-        internal UltraGridBand Band;
-
         public UltraGridColumn(string key)
         {
             Key = key;
-            Header = new UltraGridColumnHeader(this);
         }
 
         public string Key { get; }
-        public UltraGridColumnHeader Header { get; }
+        public UltraGridColumnHeader Header { get; } = new UltraGridColumnHeader();
         public Infragistics.Win.AutoCompleteMode AutoCompleteMode { get; set; }
         public string ForceApplyResources { get; set; }
         public object ValueList { get; set; }
-
-        public bool Hidden
-        {
-            get { return hidden; }
-            set { hidden = value; Changed(); }
-        }
-
-        public int Width
-        {
-            get { return width; }
-            set { width = value; Changed(); }
-        }
-
-        internal void Changed()
-        {
-            Band?.Layout?.Grid?.ApplyColumns();
-        }
+        public bool Hidden { get; set; }
+        public int Width { get; set; }
     }
 
     public class ColumnsCollection : Collection<UltraGridColumn>
     {
-        private readonly UltraGridBand band;
-
-        internal ColumnsCollection(UltraGridBand band)
-        {
-            this.band = band;
-        }
-
-        /// <summary>The column of that key; one is added when the band has none yet.</summary>
-        public UltraGridColumn this[string key]
-        {
-            get
-            {
-                UltraGridColumn column = Find(key);
-                if (column == null)
-                {
-                    Add(column = new UltraGridColumn(key));
-                }
-                return column;
-            }
-        }
-
-        public bool Exists(string key) => Find(key) != null;
+        public UltraGridColumn this[string key] => Find(key);
 
         public void AddRange(object[] columns)
         {
-            foreach (object column in columns)
+            foreach (UltraGridColumn column in columns)
             {
-                Add(column as UltraGridColumn ?? new UltraGridColumn(column.ToString()));
+                Add(column);
             }
         }
 
         internal UltraGridColumn Find(string key) => this.FirstOrDefault(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase));
-
-        protected override void InsertItem(int index, UltraGridColumn item)
-        {
-            base.InsertItem(index, item);
-            item.Band = band;
-            item.Changed();
-        }
     }
 
     public class UltraGridBand
@@ -176,59 +96,32 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridBand(string key, int parentIndex)
         {
-            Key = key;
-            Columns = new ColumnsCollection(this);
         }
 
-        public string Key { get; }
-        public ColumnsCollection Columns { get; }
-        public bool ColHeadersVisible { get; set; } = true;
+        public ColumnsCollection Columns { get; } = new ColumnsCollection();
+        public bool ColHeadersVisible { get; set; }
         public UltraGridOverride Override { get; } = new UltraGridOverride();
 
         /// <summary>Raises the grid's BeforeRowInsert, then adds a row to its data unless cancelled.</summary>
         public void AddNew()
         {
-            Layout?.Grid?.InsertRow(this);
+            Layout.Grid.InsertRow();
         }
     }
 
-    /// <summary>The bands of a layout; Bands[0] always exists (a first band added replaces an empty default one).</summary>
-    public class BandsCollection
+    public class BandsCollection : Collection<UltraGridBand>
     {
-        private readonly List<UltraGridBand> bands = new List<UltraGridBand>();
         private readonly UltraGridLayout layout;
-        private bool madeDefault;
 
         internal BandsCollection(UltraGridLayout layout)
         {
             this.layout = layout;
         }
 
-        public int Count => Math.Max(1, bands.Count);
-
-        public UltraGridBand this[int index]
+        protected override void InsertItem(int index, UltraGridBand item)
         {
-            get
-            {
-                if (bands.Count == 0)
-                {
-                    Add(new UltraGridBand("", -1));
-                    madeDefault = true;
-                }
-                return bands[index];
-            }
-        }
-
-        public void Add(UltraGridBand band)
-        {
-            if (madeDefault && bands.Count == 1 && bands[0].Columns.Count == 0)
-            {
-                bands.Clear();
-            }
-            madeDefault = false;
-            band.Layout = layout;
-            bands.Add(band);
-            layout.Grid?.ApplyColumns();
+            base.InsertItem(index, item);
+            item.Layout = layout;
         }
     }
 
@@ -261,12 +154,6 @@ namespace Infragistics.Win.UltraWinGrid
             this.cell = cell;
         }
 
-        public object Value
-        {
-            get { return cell.Value; }
-            set { cell.Value = value; }
-        }
-
         /// <summary>Makes this the inner grid's current cell (only its row when the column is hidden).</summary>
         public void Activate()
         {
@@ -294,12 +181,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                DataGridViewColumn column = row.Grid.GridView.Columns.Cast<DataGridViewColumn>()
-                    .FirstOrDefault(c => string.Equals(c.DataPropertyName, key, StringComparison.OrdinalIgnoreCase) || c.Name == key);
-                if (column == null)
-                {
-                    throw new KeyNotFoundException("No column with key '" + key + "'.");
-                }
+                DataGridViewColumn column = row.Grid.GridView.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == key);
                 return new UltraGridCell(row.Grid, row.GridRow.Cells[column.Index]);
             }
         }
@@ -318,10 +200,6 @@ namespace Infragistics.Win.UltraWinGrid
         internal DataGridViewRow GridRow { get; }
         public CellsCollection Cells { get; }
         public int Index => GridRow.Index;
-
-        public override bool Equals(object obj) => obj is UltraGridRow other && other.GridRow == GridRow;
-
-        public override int GetHashCode() => GridRow.GetHashCode();
     }
 
     public class RowsCollection
@@ -360,7 +238,7 @@ namespace Infragistics.Win.UltraWinGrid
             GridView.RowsRemoved += (s, e) => ForgetRemovedCurrentCell();
             GridView.DataError += (s, e) =>
             {
-                Error?.Invoke(this, new ErrorEventArgs(e.Exception?.Message ?? "", e.Exception));
+                Error?.Invoke(this, new ErrorEventArgs());
                 e.ThrowException = false;
             };
             GridView.KeyDown += GridKeyDown;
@@ -384,10 +262,10 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 DataGridViewCell current = GridView.CurrentCell;
-                DataGridViewColumn column = current?.OwningColumn != null && current.OwningColumn.Visible ? current.OwningColumn : FirstShownColumn();
-                if (value == null || column != null)
+                DataGridViewColumn column = current != null && current.OwningColumn.Visible ? current.OwningColumn : FirstShownColumn();
+                if (column != null)
                 {
-                    SetCurrentCell(value?.GridRow.Cells[column.Index]);
+                    SetCurrentCell(value.GridRow.Cells[column.Index]);
                 }
             }
         }
@@ -406,13 +284,10 @@ namespace Infragistics.Win.UltraWinGrid
             ApplyColumns();
         }
 
+        /// <summary>Enters edit mode in the current cell.</summary>
         public bool PerformAction(UltraGridAction action, bool shift, bool ctrl)
         {
-            if (action == UltraGridAction.EnterEditMode)
-            {
-                return GridView.CurrentCell != null && GridView.BeginEdit(true);
-            }
-            return GridView.EndEdit();
+            return GridView.BeginEdit(true);
         }
 
         /// <summary>Raises BeforeRowsDeleted for the selected rows (else the current row); deletes them unless cancelled.</summary>
@@ -423,27 +298,21 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 rows.Add(GridView.CurrentRow);
             }
-            var args = new BeforeRowsDeletedEventArgs(rows.Select(r => new UltraGridRow(this, r)).ToArray());
-            if (rows.Count > 0)
+            if (rows.Count == 0)
             {
-                BeforeRowsDeleted?.Invoke(this, args);
+                return;
             }
-            foreach (DataGridViewRow row in args.Cancel ? new List<DataGridViewRow>() : rows)
+            var args = new BeforeRowsDeletedEventArgs();
+            BeforeRowsDeleted?.Invoke(this, args);
+            if (!args.Cancel)
             {
-                if (row.DataBoundItem is DataRowView view)
-                {
-                    view.Delete();
-                }
-                else if (GridView.DataSource == null)
-                {
-                    GridView.Rows.Remove(row);
-                }
+                rows.ForEach(r => ((DataRowView)r.DataBoundItem).Delete());
             }
         }
 
-        internal void InsertRow(UltraGridBand band)
+        internal void InsertRow()
         {
-            var args = new BeforeRowInsertEventArgs(band);
+            var args = new BeforeRowInsertEventArgs();
             BeforeRowInsert?.Invoke(this, args);
             var list = (DataSource is IListSource source ? source.GetList() : DataSource) as IBindingList;
             if (args.Cancel || list == null || !list.AllowNew)
@@ -461,10 +330,10 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 (added as IEditableObject)?.EndEdit();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 (added as IEditableObject)?.CancelEdit();
-                Error?.Invoke(this, new ErrorEventArgs(ex.Message, ex));
+                Error?.Invoke(this, new ErrorEventArgs());
                 return;
             }
             DataGridViewRow row = GridView.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.DataBoundItem == added || (r.DataBoundItem as DataRowView)?.Row == added);
@@ -477,7 +346,7 @@ namespace Infragistics.Win.UltraWinGrid
         // Hidden, caption and width of one inner column, from the band-0 column of the same field.
         private UltraGridColumn ApplyColumn(DataGridViewColumn column)
         {
-            UltraGridColumn setting = DisplayLayout.Bands[0].Columns.Find(string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName);
+            UltraGridColumn setting = DisplayLayout.Bands.FirstOrDefault()?.Columns.Find(column.DataPropertyName);
             if (setting != null)
             {
                 column.Visible = !setting.Hidden;
@@ -488,7 +357,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         // Every column, then the order: the positioned ones by VisiblePosition, the others after them.
-        internal void ApplyColumns()
+        private void ApplyColumns()
         {
             if (applying || GridView.Columns.Count == 0)
             {
@@ -586,7 +455,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.KeyCode == Keys.Insert)
             {
                 e.Handled = true;
-                InsertRow(DisplayLayout.Bands[0]);
+                InsertRow();
             }
             else if (e.KeyCode == Keys.Delete)
             {
@@ -604,7 +473,6 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraCombo()
         {
-            DropDownStyle = ComboBoxStyle.DropDown;
             DisplayLayout = new UltraGridLayout(null);
         }
 
@@ -652,11 +520,6 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void EndInit()
         {
-        }
-
-        protected virtual void OnValueChanged(EventArgs e)
-        {
-            ValueChanged?.Invoke(this, e);
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
@@ -707,7 +570,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (quiet == 0 && !Equals(value, current))
             {
                 current = value;
-                OnValueChanged(EventArgs.Empty);
+                ValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
     }

@@ -1,15 +1,15 @@
 // Stand-in for the control library's status bar (Infragistics.Win.UltraWinStatusBar), written from the project's callers.
 using System;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinStatusBar
 {
-    public enum PanelSizingMode { Default, Fixed, Automatic, Spring }
+    public enum PanelSizingMode { Automatic, Spring }
 
-    public enum PanelStyle { Default, Text, Date, Time }
+    /// <summary>Default, the panel's own text, is the default.</summary>
+    public enum PanelStyle { Default, Date, Time }
 
     /// <summary>One panel of the bar, shown by a ToolStripStatusLabel; Date and Time panels show today's date and the time.</summary>
     public class UltraStatusPanel
@@ -19,12 +19,12 @@ namespace Infragistics.Win.UltraWinStatusBar
 
         internal readonly ToolStripStatusLabel Label = new ToolStripStatusLabel { TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
 
-        public string Key { get; set; } = "";
+        public string Key { get; set; }
 
         public string Text
         {
             get { return text; }
-            set { text = value ?? ""; Show(); }
+            set { text = value; Show(); }
         }
 
         public PanelSizingMode SizingMode
@@ -60,7 +60,7 @@ namespace Infragistics.Win.UltraWinStatusBar
 
         public UltraStatusPanel this[string key]
         {
-            get { return this.FirstOrDefault(p => p.Key == key) ?? throw new KeyNotFoundException("No status panel with key '" + key + "'."); }
+            get { return this.First(p => p.Key == key); }
         }
 
         public void AddRange(UltraStatusPanel[] panels)
@@ -74,19 +74,17 @@ namespace Infragistics.Win.UltraWinStatusBar
         protected override void InsertItem(int index, UltraStatusPanel item)
         {
             base.InsertItem(index, item);
-            item.Label.Name = item.Key;
             bar.Items.Insert(index, item.Label);
         }
     }
 
-    /// <summary>A StatusStrip docked Bottom with a label per panel.</summary>
+    /// <summary>A StatusStrip with a label per panel.</summary>
     public class UltraStatusBar : StatusStrip
     {
         private readonly Timer clock = new Timer { Interval = 15000 };
 
         public UltraStatusBar()
         {
-            Dock = DockStyle.Bottom;
             Panels = new StatusPanelsCollection(this);
             clock.Tick += (s, e) => Panels.Where(p => p.Style == PanelStyle.Date || p.Style == PanelStyle.Time).ToList().ForEach(p => p.Show());
         }

@@ -9,11 +9,11 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
-    public enum DockedPosition { Top, Bottom, Left, Right, Floating }
+    public enum DockedPosition { Top, Bottom, Left, Right }
 
-    public enum DropDownArrowStyle { None, Standard, Segmented }
+    public enum DropDownArrowStyle { None, Segmented }
 
-    public enum StateButtonMenuDisplayStyle { DisplayCheckmark, DisplayToolImage }
+    public enum StateButtonMenuDisplayStyle { DisplayToolImage }
 
     public delegate void ToolClickEventHandler(object sender, ToolClickEventArgs e);
 
@@ -102,19 +102,14 @@ namespace Infragistics.Win.UltraWinToolbars
 
     public class PopupMenuTool : ToolBase
     {
-        internal DropDownArrowStyle? ArrowStyle;
-
         public PopupMenuTool(string key) : base(key)
         {
         }
 
         public ToolsCollection Tools { get; } = new ToolsCollection();
 
-        public DropDownArrowStyle DropDownArrowStyle
-        {
-            get { return ArrowStyle ?? DropDownArrowStyle.Standard; }
-            set { ArrowStyle = value; }
-        }
+        /// <summary>Null when not set: the root's then counts.</summary>
+        public DropDownArrowStyle? DropDownArrowStyle { get; set; }
     }
 
     public class ControlContainerTool : ToolBase
@@ -132,7 +127,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public ToolBase this[string key]
         {
-            get { return this.FirstOrDefault(t => t.Key == key) ?? throw new KeyNotFoundException("No tool with key '" + key + "'."); }
+            get { return this.First(t => t.Key == key); }
         }
 
         public bool Exists(string key) => this.Any(t => t.Key == key);
@@ -195,7 +190,6 @@ namespace Infragistics.Win.UltraWinToolbars
             public ToolsCollection Source;
             public ToolStripItemCollection Items;
             public bool InMenu;
-            public int Depth;
         }
 
         // Keeps the control's own size (Mono asks a text box for a few pixels) and is not finalized
@@ -215,15 +209,10 @@ namespace Infragistics.Win.UltraWinToolbars
         private readonly List<KeyValuePair<ToolBase, ToolStripItem>> items = new List<KeyValuePair<ToolBase, ToolStripItem>>();
         private readonly List<Target> targets = new List<Target>();
         private readonly HashSet<object> watched = new HashSet<object>();
-        private bool built;
-
-        public UltraToolbarsManager()
-        {
-        }
 
         public UltraToolbarsManager(IContainer container)
         {
-            container?.Add(this);
+            container.Add(this);
         }
 
         public RootToolsCollection Tools { get; } = new RootToolsCollection();
@@ -235,9 +224,6 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public event ToolClickEventHandler ToolClick;
 
-        /// <summary>Every built menu item / tool strip item of that key.</summary>
-        public ToolStripItem[] FindItems(string key) => items.Where(p => p.Key.Key == key).Select(p => p.Value).ToArray();
-
         public void BeginInit()
         {
         }
@@ -245,20 +231,13 @@ namespace Infragistics.Win.UltraWinToolbars
         public void EndInit()
         {
             Control host = DockWithinContainer;
-            if (built || host == null)
-            {
-                return;
-            }
-            built = true;
-            Tools.Added += RootToolAdded;
             var strips = new List<ToolStrip>();
             foreach (UltraToolbar bar in Toolbars.OrderBy(b => b.Key == "MainMenu" ? 0 : 1).ThenBy(b => b.DockedRow).ThenBy(b => b.DockedColumn))
             {
                 ToolStrip strip = bar.Key == "MainMenu" ? new MenuStrip() : new ToolStrip();
                 strip.Name = bar.Key;
-                strip.Text = bar.Text;
                 strip.Dock = DockStyle.Top;
-                Fill(bar.NonInheritedTools, strip.Items, strip is MenuStrip, 0);
+                Fill(bar.NonInheritedTools, strip.Items, strip is MenuStrip);
                 strips.Add(strip);
             }
             host.SuspendLayout();
@@ -268,58 +247,42 @@ namespace Infragistics.Win.UltraWinToolbars
                 host.Controls.Add(strips[i]);
                 strips[i].SendToBack();
             }
-            if (host is Form form && strips.FirstOrDefault() is MenuStrip menu)
-            {
-                form.MainMenuStrip = menu;
-            }
             host.ResumeLayout(true);
         }
 
         private ToolBase RootOf(ToolBase tool) => Tools.FirstOrDefault(t => t.Key == tool.Key) ?? tool;
 
-        private void Fill(ToolsCollection source, ToolStripItemCollection into, bool inMenu, int depth)
+        // Tools added to the collection later (the host's own tools) are added to the items too.
+        private void Fill(ToolsCollection source, ToolStripItemCollection into, bool inMenu)
         {
-            targets.Add(new Target { Source = source, Items = into, InMenu = inMenu, Depth = depth });
+            targets.Add(new Target { Source = source, Items = into, InMenu = inMenu });
             if (watched.Add(source))
             {
-                source.Added += (s, tool) => targets.Where(t => t.Source == s).ToList().ForEach(t => AddItem(t.Items, tool, t.InMenu, t.Depth));
+                source.Added += (s, tool) => targets.Where(t => t.Source == s).ToList().ForEach(t => AddItem(t.Items, tool, t.InMenu));
             }
             foreach (ToolBase tool in source)
             {
-                AddItem(into, tool, inMenu, depth);
+                AddItem(into, tool, inMenu);
             }
         }
 
-        // A root tool added after the build: its props (and a popup's tools) now serve the items of its key.
-        private void RootToolAdded(ToolsCollection source, ToolBase tool)
-        {
-            Watch(tool);
-            foreach (KeyValuePair<ToolBase, ToolStripItem> pair in items.Where(p => p.Key.Key == tool.Key).ToList())
-            {
-                if (pair.Value is ToolStripDropDownItem dropDown && tool is PopupMenuTool)
-                {
-                    FillDropDown(dropDown, pair.Key, 1);
-                }
-                Sync(pair.Key, pair.Value);
-            }
-        }
-
-        private void AddItem(ToolStripItemCollection into, ToolBase tool, bool inMenu, int depth)
+        private void AddItem(ToolStripItemCollection into, ToolBase tool, bool inMenu)
         {
             if (tool.InstanceProps.IsFirstInGroup && into.Count > 0)
             {
                 into.Add(new ToolStripSeparator());
             }
-            into.Add(CreateItem(tool, inMenu, depth));
+            into.Add(CreateItem(tool, inMenu));
         }
 
-        private ToolStripItem CreateItem(ToolBase tool, bool inMenu, int depth)
+        private ToolStripItem CreateItem(ToolBase tool, bool inMenu)
         {
             ToolBase root = RootOf(tool);
             ToolStripItem item;
             if (tool is PopupMenuTool popup)
             {
-                DropDownArrowStyle? style = popup.ArrowStyle ?? (root as PopupMenuTool)?.ArrowStyle;
+                var rootPopup = (PopupMenuTool)root;
+                DropDownArrowStyle? style = popup.DropDownArrowStyle ?? rootPopup.DropDownArrowStyle;
                 ToolStripDropDownItem dropDown;
                 if (inMenu)
                 {
@@ -335,19 +298,16 @@ namespace Infragistics.Win.UltraWinToolbars
                 {
                     dropDown = new ToolStripDropDownButton();
                 }
-                FillDropDown(dropDown, tool, depth + 1);
+                // A popup shows its root's tools (the designer puts them there), else its own.
+                Fill(rootPopup.Tools.Count > 0 || popup.Tools.Count == 0 ? rootPopup.Tools : popup.Tools, dropDown.DropDownItems, true);
                 item = dropDown;
             }
-            else if (tool is ControlContainerTool container && !inMenu)
+            else if (tool is ControlContainerTool container)
             {
-                string name = string.IsNullOrEmpty(container.ControlName) ? (root as ControlContainerTool)?.ControlName : container.ControlName;
-                Control control = string.IsNullOrEmpty(name) ? null : DockWithinContainer.Controls.Find(name, true).FirstOrDefault();
-                control?.Parent?.Controls.Remove(control);
-                item = control == null ? (ToolStripItem)new ToolStripLabel() : new ControlHost(control);
-                if (control != null)
-                {
-                    control.Visible = true;
-                }
+                Control control = DockWithinContainer.Controls.Find(container.ControlName, true).First();
+                control.Parent.Controls.Remove(control);
+                control.Visible = true;
+                item = new ControlHost(control);
             }
             else
             {
@@ -360,19 +320,6 @@ namespace Infragistics.Win.UltraWinToolbars
             Watch(root);
             Sync(tool, item);
             return item;
-        }
-
-        // A popup shows its root's tools (the designer puts them there), else its own.
-        private void FillDropDown(ToolStripDropDownItem dropDown, ToolBase tool, int depth)
-        {
-            targets.RemoveAll(t => t.Items == dropDown.DropDownItems);
-            dropDown.DropDownItems.Clear();
-            var own = (PopupMenuTool)tool;
-            ToolsCollection source = RootOf(tool) is PopupMenuTool root && (root.Tools.Count > 0 || own.Tools.Count == 0) ? root.Tools : own.Tools;
-            if (depth < 8)
-            {
-                Fill(source, dropDown.DropDownItems, true, depth);
-            }
         }
 
         private void Watch(ToolBase tool)

@@ -3,35 +3,29 @@ using System.Drawing;
 
 namespace Infragistics.Win
 {
-    public enum DefaultableBoolean { Default, True, False }
+    public enum DefaultableBoolean { True, False }
 
-    public enum AutoCompleteMode { Default, None, Suggest, Append, SuggestAppend }
+    public enum AutoCompleteMode { None, Suggest, Append }
 
-    public enum UIElementBorderStyle { Default, None, Solid, Inset, Raised, Etched, Rounded1, Rounded4 }
-
-    /// <summary>The font part of an appearance: only a target for the resource manager.</summary>
-    public class FontData
-    {
-        public string Name { get; set; }
-        public DefaultableBoolean Bold { get; set; }
-    }
+    public enum UIElementBorderStyle { None, Solid, Etched, Rounded1 }
 
     /// <summary>Look of an element; plain data, the stand-in controls do not draw it.</summary>
     public class Appearance
     {
         public object Image { get; set; }
         public Color ForeColorDisabled { get; set; }
-        public FontData FontData { get; } = new FontData();
+        /// <summary>The font part: only a target for the resource manager.</summary>
+        public object FontData { get; } = new object();
         public string ForceApplyResources { get; set; }
     }
 }
 
 namespace Infragistics.Win.UltraWinTabs
 {
-    public enum TabStyle { Default, Normal, Flat, VisualStudio }
+    public enum TabStyle { Normal, VisualStudio }
 }
 
 namespace Infragistics.Win.UltraWinMaskedEdit
 {
-    public enum AutoFillDate { None, Month, MonthAndYear, Year }
+    public enum AutoFillDate { Year }
 }
