@@ -93,8 +93,14 @@ namespace Ice.Lib.Framework
         public Infragistics.Win.DefaultableBoolean UseOsThemes { get; set; }
     }
 
+    /// <summary>A field's caption, set flush against the field on its right.</summary>
     public class EpiLabel : Label
     {
+        public EpiLabel()
+        {
+            TextAlign = ContentAlignment.MiddleRight;
+        }
+
         public string EpiGuid { get; set; }
         public Infragistics.Win.Appearance Appearance { get; set; }
     }
