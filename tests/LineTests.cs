@@ -83,14 +83,9 @@ namespace TransferOrderEntry.Tests
             using (Screen screen = NewLine("XR-BRACKET"))
             {
                 Assert.Equal("BRK-100", screen.Line["PartNum"]);
-                screen.Answers.Enqueue(form =>
-                {
-                    Ice.Lib.Searches.EpiSearchForm picker = (Ice.Lib.Searches.EpiSearchForm)form;
-                    Assert.Equal(2, picker.Results.Rows.Count);
-                    picker.Picked.AddRange(picker.Results.Select("PartNum = 'BOLT-M8'"));
-                    return DialogResult.OK;
-                });
+                screen.Pick("PartNum = 'BOLT-M8'");
                 Screen.Type(Field<EpiTextBox>(screen, "tbxPartNum"), "XR-FASTEN");
+                Assert.Equal(new[] { "BOLT-M8", "BRK-100" }, screen.FoundValues("PartNum"));
                 Assert.Equal("BOLT-M8", screen.Line["PartNum"]);
                 Assert.Equal("BX", screen.Line["SellingQtyUOM"]);
             }

@@ -103,16 +103,9 @@ namespace TransferOrderEntry.Tests
         {
             using (Screen screen = new Screen())
             {
-                int found = 0;
-                screen.Answers.Enqueue(form =>
-                {
-                    Ice.Lib.Searches.EpiSearchForm search = (Ice.Lib.Searches.EpiSearchForm)form;
-                    found = search.Results.Rows.Count;
-                    search.Picked.AddRange(search.Results.Select("TFOrdNum = '1002'"));
-                    return DialogResult.OK;
-                });
+                screen.Pick("TFOrdNum = '1002'");
                 screen.Header.btnOrderNumber.PerformClick();
-                Assert.Equal(3, found);
+                Assert.Equal(new[] { "1001", "1002", "1003" }, screen.FoundValues("TFOrdNum"));
                 Assert.Equal("1002", screen.Head["TFOrdNum"]);
                 Assert.Equal("Shipped", screen.Header.shpMessage.Text);
             }

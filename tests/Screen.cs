@@ -55,6 +55,11 @@ namespace TransferOrderEntry.Tests
         public DataRow Head { get { return HeadView.CurrentDataRow; } }
         public DataRow Line { get { return DetailView.CurrentDataRow; } }
 
+        public string[] FoundValues(string column)
+        {
+            return Found.Rows.Cast<DataRow>().Select(r => r[column].ToString()).OrderBy(v => v).ToArray();
+        }
+
         public static T Get<T>(object owner, string field)
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)
@@ -74,12 +79,16 @@ namespace TransferOrderEntry.Tests
             Answers.Enqueue(form => result);
         }
 
+        /// <summary>The rows the last search dialog answered by Pick offered.</summary>
+        public DataTable Found;
+
         /// <summary>Answers the next search dialog by picking the rows that fit the filter.</summary>
         public void Pick(string filter)
         {
             Answers.Enqueue(form =>
             {
                 Ice.Lib.Searches.EpiSearchForm search = (Ice.Lib.Searches.EpiSearchForm)form;
+                Found = search.Results;
                 search.Picked.AddRange(search.Results.Select(filter));
                 return DialogResult.OK;
             });

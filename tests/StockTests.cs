@@ -47,16 +47,9 @@ namespace TransferOrderEntry.Tests
         {
             using (Screen screen = AtLine(1))
             {
-                string[] bins = null;
-                screen.Answers.Enqueue(form =>
-                {
-                    Ice.Lib.Searches.EpiSearchForm search = (Ice.Lib.Searches.EpiSearchForm)form;
-                    bins = search.Results.Rows.Cast<DataRow>().Select(r => r["BinNum"].ToString()).ToArray();
-                    search.Picked.AddRange(search.Results.Select("BinNum = 'OH-2'"));
-                    return DialogResult.OK;
-                });
+                screen.Pick("BinNum = 'OH-2'");
                 Field<EpiButton>(screen, "btnShipping").PerformClick();
-                Assert.Equal(new[] { "OH-1", "OH-2" }, bins);
+                Assert.Equal(new[] { "OH-1", "OH-2" }, screen.FoundValues("BinNum"));
                 Assert.Equal("OH-2", screen.Line["StagingBinNum"]);
                 Assert.Equal("Depot bay 2", Field<EpiTextBox>(screen, "txtBinDesc").Text);
 
@@ -103,16 +96,9 @@ namespace TransferOrderEntry.Tests
         {
             using (Screen screen = AtLine(1))
             {
-                string[] found = null;
-                screen.Answers.Enqueue(form =>
-                {
-                    Ice.Lib.Searches.EpiSearchForm search = (Ice.Lib.Searches.EpiSearchForm)form;
-                    found = search.Results.Rows.Cast<DataRow>().Select(r => r["ContractID"].ToString()).ToArray();
-                    search.Picked.AddRange(search.Results.Select("ContractID = 'C2'"));
-                    return DialogResult.OK;
-                });
+                screen.Pick("ContractID = 'C2'");
                 Field<EpiButton>(screen, "btnPlanContract").PerformClick();
-                Assert.Equal(new[] { "C2" }, found);
+                Assert.Equal(new[] { "C2" }, screen.FoundValues("ContractID"));
                 Assert.Equal("C2", screen.Line["TransferContractID"]);
 
                 screen.DetailView.Row = 1;
