@@ -9,11 +9,6 @@ namespace TransferOrderEntry.Tests
 {
     public class LineTests
     {
-        private static T Field<T>(Screen screen, string name)
-        {
-            return Screen.Get<T>(screen.Detail, name);
-        }
-
         /// <summary>Order 1001 on the Lines sheet with a new line, its part typed in.</summary>
         private static Screen NewLine(string partNum = null)
         {
@@ -22,7 +17,7 @@ namespace TransferOrderEntry.Tests
             screen.Click("EpiAddNewnewLine");
             if (partNum != null)
             {
-                Screen.Type(Field<EpiTextBox>(screen, "tbxPartNum"), partNum);
+                Screen.Type(screen.Field<EpiTextBox>("tbxPartNum"), partNum);
             }
             return screen;
         }
@@ -73,7 +68,7 @@ namespace TransferOrderEntry.Tests
                 Assert.Equal("EA", screen.Line["InvtyUOM"]);
                 screen.Click("SaveTool");
                 Assert.Single(screen.Stored("TFOrdDtl").Select("TFOrdNum = '1001' AND TFOrdLine = 3 AND PartNum = 'BRK-100'"));
-                Assert.True(Field<EpiTextBox>(screen, "tbxPartNum").ReadOnly);
+                Assert.True(screen.Field<EpiTextBox>("tbxPartNum").ReadOnly);
             }
         }
 
@@ -84,7 +79,7 @@ namespace TransferOrderEntry.Tests
             {
                 Assert.Equal("BRK-100", screen.Line["PartNum"]);
                 screen.Pick("PartNum = 'BOLT-M8'");
-                Screen.Type(Field<EpiTextBox>(screen, "tbxPartNum"), "XR-FASTEN");
+                Screen.Type(screen.Field<EpiTextBox>("tbxPartNum"), "XR-FASTEN");
                 Assert.Equal(new[] { "BOLT-M8", "BRK-100" }, screen.FoundValues("PartNum"));
                 Assert.Equal("BOLT-M8", screen.Line["PartNum"]);
                 Assert.Equal("BX", screen.Line["SellingQtyUOM"]);
@@ -96,7 +91,7 @@ namespace TransferOrderEntry.Tests
         {
             using (Screen screen = NewLine("BRK-100"))
             {
-                EpiTextBox part = Field<EpiTextBox>(screen, "tbxPartNum");
+                EpiTextBox part = screen.Field<EpiTextBox>("tbxPartNum");
                 Screen.Type(part, "NOPE");
                 Assert.Equal("BRK-100", screen.Line["PartNum"]);
                 Assert.Equal("BRK-100", part.Text);
@@ -122,13 +117,13 @@ namespace TransferOrderEntry.Tests
             using (Screen screen = NewLine())
             {
                 screen.Answer(DialogResult.Cancel);
-                Field<EpiButton>(screen, "btnPartNum").PerformClick();
+                screen.Field<EpiButton>("btnPartNum").PerformClick();
                 Assert.Equal("", screen.Line["PartNum"]);
                 screen.Pick("PartNum = 'PUMP-200'");
-                Field<EpiButton>(screen, "btnPartNum").PerformClick();
+                screen.Field<EpiButton>("btnPartNum").PerformClick();
                 Assert.Equal("PUMP-200", screen.Line["PartNum"]);
                 screen.Pick("PartNum = 'SHEET-AL'");
-                Field<EpiTextBox>(screen, "tbxPartNum").ContextMenuStrip.Items[0].PerformClick();
+                screen.Field<EpiTextBox>("tbxPartNum").ContextMenuStrip.Items[0].PerformClick();
                 Assert.Equal("SHEET-AL", screen.Line["PartNum"]);
             }
         }
@@ -138,15 +133,15 @@ namespace TransferOrderEntry.Tests
         {
             using (Screen screen = NewLine("BOLT-M8"))
             {
-                Screen.Type(Field<EpiNumericEditor>(screen, "nedOrderQty"), "3");
+                Screen.Type(screen.Field<EpiNumericEditor>("nedOrderQty"), "3");
                 Assert.Equal(36m, screen.Line["ThisOrderInvtyQty"]);
                 Assert.Equal(36m, screen.Line["OurStockQty"]);
                 Screen.Invoke(screen.Detail.cmbSellingQtyUOM, "OnDropDown", EventArgs.Empty);
                 Assert.Equal(new[] { "BX", "EA" }, ((DataTable)screen.Detail.cmbSellingQtyUOM.DataSource).Rows.Cast<DataRow>().Select(r => r["UOMCode"].ToString()).OrderBy(u => u));
                 screen.Detail.cmbSellingQtyUOM.Value = "EA";
                 Assert.Equal(3m, screen.Line["ThisOrderInvtyQty"]);
-                Assert.True(Field<EpiNumericEditor>(screen, "edtThisTransaction").ReadOnly);
-                Assert.True(Field<EpiTextBox>(screen, "txtThisTranUOM").ReadOnly);
+                Assert.True(screen.Field<EpiNumericEditor>("edtThisTransaction").ReadOnly);
+                Assert.True(screen.Field<EpiTextBox>("txtThisTranUOM").ReadOnly);
             }
         }
 
@@ -155,7 +150,7 @@ namespace TransferOrderEntry.Tests
         {
             using (Screen screen = NewLine("BRK-100"))
             {
-                Screen.Type(Field<EpiDateTimeEditor>(screen, "dteNeedBy"), new DateTime(2027, 5, 10).ToString("d"));
+                Screen.Type(screen.Field<EpiDateTimeEditor>("dteNeedBy"), new DateTime(2027, 5, 10).ToString("d"));
                 Assert.Equal(new DateTime(2027, 5, 8), screen.Line["RequestDate"]);
             }
         }

@@ -60,6 +60,12 @@ namespace TransferOrderEntry.Tests
             return Found.Rows.Cast<DataRow>().Select(r => r[column].ToString()).OrderBy(v => v).ToArray();
         }
 
+        /// <summary>A control of the line detail panel.</summary>
+        public T Field<T>(string name)
+        {
+            return Get<T>(Detail, name);
+        }
+
         public static T Get<T>(object owner, string field)
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)

@@ -9,11 +9,6 @@ namespace TransferOrderEntry.Tests
 {
     public class StockTests
     {
-        private static T Field<T>(Screen screen, string name)
-        {
-            return Screen.Get<T>(screen.Detail, name);
-        }
-
         /// <summary>Order 1001 on the Lines sheet, at the line given.</summary>
         private static Screen AtLine(int line)
         {
@@ -36,7 +31,7 @@ namespace TransferOrderEntry.Tests
             {
                 Assert.Equal(new[] { "CHI", "O'HARE" }, List(screen.Detail.cboWarehouseCode, "WarehouseCode"));
                 Assert.Equal(new[] { "CHI", "O'HARE" }, List(screen.Sheets.linePanel1.summaryListPanel1.cboWarehouseCode, "WarehouseCode"));
-                Assert.Equal(new[] { "CHI", "O'HARE" }, List(Field<EpiUltraCombo>(screen, "cboStageWhse"), "WarehouseCode"));
+                Assert.Equal(new[] { "CHI", "O'HARE" }, List(screen.Field<EpiUltraCombo>("cboStageWhse"), "WarehouseCode"));
                 screen.DetailView.Row = 1;
                 Assert.Equal(new[] { "CHI" }, List(screen.Detail.cboWarehouseCode, "WarehouseCode"));
             }
@@ -48,12 +43,12 @@ namespace TransferOrderEntry.Tests
             using (Screen screen = AtLine(1))
             {
                 screen.Pick("BinNum = 'OH-2'");
-                Field<EpiButton>(screen, "btnShipping").PerformClick();
+                screen.Field<EpiButton>("btnShipping").PerformClick();
                 Assert.Equal(new[] { "OH-1", "OH-2" }, screen.FoundValues("BinNum"));
                 Assert.Equal("OH-2", screen.Line["StagingBinNum"]);
-                Assert.Equal("Depot bay 2", Field<EpiTextBox>(screen, "txtBinDesc").Text);
+                Assert.Equal("Depot bay 2", screen.Field<EpiTextBox>("txtBinDesc").Text);
 
-                Field<EpiUltraCombo>(screen, "cboStageWhse").Value = "CHI";
+                screen.Field<EpiUltraCombo>("cboStageWhse").Value = "CHI";
                 Assert.Equal("CHI", screen.Line["StagingWarehouseCode"]);
                 Assert.Equal("", screen.Line["StagingBinNum"]);
             }
@@ -76,10 +71,10 @@ namespace TransferOrderEntry.Tests
         {
             using (Screen screen = AtLine(2))
             {
-                Field<EpiCheckBox>(screen, "chkLinkToContract").Checked = false;
+                screen.Field<EpiCheckBox>("chkLinkToContract").Checked = false;
                 Assert.Equal("", screen.Line["TransferContractID"]);
 
-                EpiTextBox contract = Field<EpiTextBox>(screen, "txtContractID");
+                EpiTextBox contract = screen.Field<EpiTextBox>("txtContractID");
                 screen.Answer(DialogResult.OK);
                 Screen.Type(contract, "C3");
                 Assert.Equal(EpiString.GetString("planningContractInvalid"), screen.Shown.Single());
@@ -97,13 +92,13 @@ namespace TransferOrderEntry.Tests
             using (Screen screen = AtLine(1))
             {
                 screen.Pick("ContractID = 'C2'");
-                Field<EpiButton>(screen, "btnPlanContract").PerformClick();
+                screen.Field<EpiButton>("btnPlanContract").PerformClick();
                 Assert.Equal(new[] { "C2" }, screen.FoundValues("ContractID"));
                 Assert.Equal("C2", screen.Line["TransferContractID"]);
 
                 screen.DetailView.Row = 1;
                 screen.Answer(DialogResult.Cancel);
-                Field<EpiTextBox>(screen, "txtContractID").ContextMenuStrip.Items[0].PerformClick();
+                screen.Field<EpiTextBox>("txtContractID").ContextMenuStrip.Items[0].PerformClick();
                 Assert.Equal("C2", screen.Line["TransferContractID"]);
             }
         }
