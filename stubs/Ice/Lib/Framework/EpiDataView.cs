@@ -9,18 +9,9 @@ namespace Ice.Lib.Framework
 {
     public delegate void EpiRowChanged(EpiRowChangedArgs args);
 
+    /// <summary>The row of the view changed; the screen's handlers read nothing from it.</summary>
     public class EpiRowChangedArgs : EventArgs
     {
-        public EpiRowChangedArgs(EpiDataView view, int lastRow, int currentRow)
-        {
-            CurrentView = view;
-            LastRow = lastRow;
-            CurrentRow = currentRow;
-        }
-
-        public EpiDataView CurrentView { get; private set; }
-        public int LastRow { get; private set; }
-        public int CurrentRow { get; private set; }
     }
 
     public class EpiDataView
@@ -39,14 +30,12 @@ namespace Ice.Lib.Framework
             if (addNew)
             {
                 NewName = newName;
-                NewText = newText;
             }
         }
 
         public DataView dataView;
         public string ViewName { get; internal set; }
         public string NewName { get; private set; }
-        public string NewText { get; private set; }
         public EpiTransaction Transaction { get; internal set; }
         public string Column { get; set; }
         internal string ParentColumn { get; private set; }
@@ -73,7 +62,7 @@ namespace Ice.Lib.Framework
                 {
                     if (EpiRowChanged != null)
                     {
-                        EpiRowChanged(new EpiRowChangedArgs(this, last, row));
+                        EpiRowChanged(new EpiRowChangedArgs());
                     }
                 }
                 RaiseNotified();
