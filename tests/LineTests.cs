@@ -123,7 +123,7 @@ namespace TransferOrderEntry.Tests
                 screen.Field<EpiButton>("btnPartNum").PerformClick();
                 Assert.Equal("PUMP-200", screen.Line["PartNum"]);
                 screen.Pick("PartNum = 'SHEET-AL'");
-                screen.Field<EpiTextBox>("tbxPartNum").ContextMenuStrip.Items[0].PerformClick();
+                screen.Field<EpiTextBox>("tbxPartNum").ContextMenu.MenuItems[0].PerformClick();
                 Assert.Equal("SHEET-AL", screen.Line["PartNum"]);
             }
         }
@@ -212,8 +212,9 @@ namespace TransferOrderEntry.Tests
                 Assert.Empty(screen.Stored("TFOrdDtl").Select("TFOrdNum = '1001' AND TFOrdLine = 2"));
                 Assert.Single(screen.Stored("TFOrdHed").Select("TFOrdNum = '1001'"));
 
+                screen.Sheets.ActivateSheet("tfoSummary");
                 screen.Click("EpiAddNewnewLine");
-                Screen.Invoke(screen.LineGrid, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+                Screen.Press(screen.Sheets.summaryDockPanel1.summaryListPanel1.GrdList.GridView.EditingControl, Keys.Escape);
                 Assert.Single(screen.DetailView.dataView);
             }
         }

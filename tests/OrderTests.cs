@@ -132,7 +132,7 @@ namespace TransferOrderEntry.Tests
             using (Screen screen = new Screen())
             {
                 screen.Pick("TFOrdNum = '1001'");
-                screen.Header.tbxTransferOrder.ContextMenuStrip.Items[0].PerformClick();
+                screen.Header.tbxTransferOrder.ContextMenu.MenuItems[0].PerformClick();
                 Assert.Equal("1001", screen.Head["TFOrdNum"]);
                 Assert.Equal("1001", screen.Header.tbxTransferOrder.Text);
             }
@@ -209,17 +209,20 @@ namespace TransferOrderEntry.Tests
         }
 
         [Fact]
-        public void CommentsSaveWithTheOrderAndClosingSaves()
+        public void CommentsTypedInTheFocusedBoxAreSavedBySaveAndByClosing()
         {
             using (Screen screen = new Screen("1001"))
             {
-                Screen.Type(screen.Sheets.shippingCommentPanel1.tbxShipComment, "Fragile");
-                Screen.Type(screen.Sheets.pickingCommentPanel1.tbxPickListComment, "Dock 4");
+                screen.Sheets.ActivateSheet("shpComment");
+                Screen.TypeInFocus(screen.Sheets.shippingCommentPanel1.tbxShipComment, "Fragile");
+                screen.Click("SaveTool");
+                Assert.Equal("Fragile", screen.Stored("TFOrdHed").Select("TFOrdNum = '1001'").Single()["ShipComment"]);
+
+                screen.Sheets.ActivateSheet("pckComment");
+                Screen.TypeInFocus(screen.Sheets.pickingCommentPanel1.tbxPickListComment, "Dock 4");
                 screen.Form.Close();
                 Assert.True(screen.Form.IsDisposed);
-                DataRow stored = screen.Stored("TFOrdHed").Select("TFOrdNum = '1001'").Single();
-                Assert.Equal("Fragile", stored["ShipComment"]);
-                Assert.Equal("Dock 4", stored["PickListComment"]);
+                Assert.Equal("Dock 4", screen.Stored("TFOrdHed").Select("TFOrdNum = '1001'").Single()["PickListComment"]);
             }
         }
 

@@ -143,6 +143,26 @@ namespace TransferOrderEntry.Tests
             return Leave(box);
         }
 
+        /// <summary>Types the text into the box with the focus, which it keeps.</summary>
+        public static void TypeInFocus(Control box, string text)
+        {
+            Assert.True(box.Focus());
+            box.Text = text;
+        }
+
+        /// <summary>Presses the key in the control, given the focus, as the message loop hands it on.</summary>
+        public static void Press(Control control, Keys key)
+        {
+            Assert.True(control.Focus());
+            object[] keyDown = { Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero) };
+            Message message = (Message)keyDown[0];
+            if (!control.PreProcessMessage(ref message))
+            {
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, keyDown);
+            }
+            Application.DoEvents();
+        }
+
         public static bool Leave(Control box)
         {
             CancelEventArgs e = new CancelEventArgs();

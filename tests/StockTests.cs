@@ -98,7 +98,7 @@ namespace TransferOrderEntry.Tests
 
                 screen.DetailView.Row = 1;
                 screen.Answer(DialogResult.Cancel);
-                screen.Field<EpiTextBox>("txtContractID").ContextMenuStrip.Items[0].PerformClick();
+                screen.Field<EpiTextBox>("txtContractID").ContextMenu.MenuItems[0].PerformClick();
                 Assert.Equal("C2", screen.Line["TransferContractID"]);
             }
         }

@@ -231,7 +231,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             DisplayLayout = new UltraGridLayout(this);
             Rows = new RowsCollection(this);
-            GridView = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false };
+            GridView = new InnerGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false };
             GridView.ColumnAdded += (s, e) => ApplyColumn(e.Column);
             GridView.DataBindingComplete += (s, e) => ApplyColumns();
             GridView.CurrentCellChanged += (s, e) => CurrentCellChanged();
@@ -282,6 +282,13 @@ namespace Infragistics.Win.UltraWinGrid
         public void EndInit()
         {
             ApplyColumns();
+        }
+
+        /// <summary>Validating the grid, as leaving it does, ends the edit of the current cell.</summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            GridView.EndEdit();
+            base.OnValidating(e);
         }
 
         /// <summary>Enters edit mode in the current cell.</summary>
@@ -462,6 +469,21 @@ namespace Infragistics.Win.UltraWinGrid
                 e.Handled = true;
                 DeleteSelectedRows();
             }
+        }
+    }
+
+    /// <summary>Mono's grid takes Escape as a dialog key (ending an edit) and raises no KeyDown for it; here it does, after.</summary>
+    internal class InnerGridView : DataGridView
+    {
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData != Keys.Escape)
+            {
+                return base.ProcessDialogKey(keyData);
+            }
+            base.ProcessDialogKey(keyData);
+            OnKeyDown(new KeyEventArgs(keyData));
+            return true;
         }
     }
 

@@ -173,7 +173,7 @@ namespace Ice.Lib.Framework
         public string[] PreserveColSettings { get; set; }
     }
 
-    public class EpiContextMenuItem : ToolStripMenuItem
+    public class EpiContextMenuItem : MenuItem
     {
         public EpiContextMenuItem(string text, string binding) : base(text)
         {

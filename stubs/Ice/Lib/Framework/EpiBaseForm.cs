@@ -3,6 +3,7 @@
 // overrides of the screen.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Globalization;
 using System.Linq;
@@ -21,6 +22,7 @@ namespace Ice.Lib.Framework
 
         private class BoundControl
         {
+            public Control Control;
             public EpiDataView View;
             public Action Refresh;
         }
@@ -142,7 +144,7 @@ namespace Ice.Lib.Framework
         private void ToolClick(string key)
         {
             // What is typed in the box with the focus is taken before the tool acts.
-            if (!Validate())
+            if (!ValidateFocused())
             {
                 return;
             }
@@ -167,6 +169,40 @@ namespace Ice.Lib.Framework
                     }
                     break;
             }
+        }
+
+        /// <summary>What is typed is taken before the window closes, so that closing can save it.</summary>
+        protected override void WndProc(ref Message m)
+        {
+            const int WM_CLOSE = 0x10;
+            if (m.Msg != WM_CLOSE || ValidateFocused())
+            {
+                base.WndProc(ref m);
+            }
+        }
+
+        /// <summary>
+        /// Validates the bound control with the focus as leaving it does (Mono's Form.Validate does nothing);
+        /// false when the control keeps the focus.
+        /// </summary>
+        private bool ValidateFocused()
+        {
+            Control focused = bound.Select(b => b.Control).FirstOrDefault(c => c != null && c.ContainsFocus);
+            CancelEventArgs e = new CancelEventArgs();
+            if (focused != null)
+            {
+                Raise(focused, "OnValidating", e);
+                if (!e.Cancel)
+                {
+                    Raise(focused, "OnValidated", EventArgs.Empty);
+                }
+            }
+            return !e.Cancel;
+        }
+
+        private static void Raise(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
         protected virtual void OnClickNew()
@@ -271,7 +307,7 @@ namespace Ice.Lib.Framework
 
         private void Add(Control control, EpiDataView view, Action refresh)
         {
-            bound.Add(new BoundControl { View = view, Refresh = refresh });
+            bound.Add(new BoundControl { Control = control, View = view, Refresh = refresh });
             control.Enter += (sender, e) => trans.LastView = view;
         }
 
@@ -368,9 +404,10 @@ namespace Ice.Lib.Framework
         {
             foreach (EpiTransaction.ContextHandler handler in trans.ContextHandlers.Where(h => h.Binding == view.ViewName + "." + column))
             {
-                if (control.ContextMenuStrip == null)
+                // A ContextMenu, not a ContextMenuStrip: Mono's text box shows its own menu before a strip.
+                if (control.ContextMenu == null)
                 {
-                    control.ContextMenuStrip = new ContextMenuStrip();
+                    control.ContextMenu = new ContextMenu();
                 }
                 EpiContextMenuItem item = new EpiContextMenuItem(handler.Text, handler.Binding);
                 EpiTransaction.ContextClicked clicked = handler.Clicked;
@@ -384,7 +421,7 @@ namespace Ice.Lib.Framework
                         Write(view, column, result);
                     }
                 };
-                control.ContextMenuStrip.Items.Add(item);
+                control.ContextMenu.MenuItems.Add(item);
             }
         }
 
