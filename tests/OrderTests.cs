@@ -31,7 +31,7 @@ namespace TransferOrderEntry.Tests
         }
 
         [Fact]
-        public void FromPlantListsTheOtherPlantsAndFillsItsDescription()
+        public void FromPlantListsTheOtherPlantsAndTheOneTypedIsSaved()
         {
             using (Screen screen = new Screen())
             {
@@ -39,8 +39,10 @@ namespace TransferOrderEntry.Tests
                 DataTable plants = (DataTable)screen.Header.cboPlant.DataSource;
                 Assert.Equal(new[] { "P2", "P3" }, plants.Rows.Cast<DataRow>().Select(r => r["Plant"].ToString()).OrderBy(p => p));
                 Assert.True(((DataTable)screen.Header.cboShipVia.DataSource).Rows.Count >= 2);
-                screen.Header.cboPlant.Value = "P2";
+                Screen.TypeInFocus(screen.Header.cboPlant, "P2");
+                screen.Click("SaveTool");
                 Assert.Equal("Chicago Plant", screen.Head["FromPlantDesc"]);
+                Assert.Single(screen.Stored("TFOrdHed").Select("TFOrdNum = '1004' AND Plant = 'P2'"));
             }
         }
 

@@ -550,10 +550,10 @@ namespace Infragistics.Win.UltraWinGrid
             CheckValue();
         }
 
-        protected override void OnLeave(EventArgs e)
+        protected override void OnValidating(CancelEventArgs e)
         {
             CheckValue();
-            base.OnLeave(e);
+            base.OnValidating(e);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
