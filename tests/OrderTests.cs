@@ -193,6 +193,21 @@ namespace TransferOrderEntry.Tests
         }
 
         [Fact]
+        public void WithNoOrderLoadedTheStatusShapesShowTheirDisabledCaption()
+        {
+            using (Screen screen = new Screen("1003"))
+            {
+                screen.Click("ClearTool");
+                Assert.Equal("Order Status", screen.Header.shpMessage.Text);
+                Assert.Equal("Order Status", screen.Sheets.summaryHeaderPanel1.shpMessage.Text);
+                Screen.Type(screen.Header.tbxTransferOrder, "1003");
+                Assert.Equal("Closed", screen.Header.shpMessage.Text);
+                screen.Click("DeleteTool");
+                Assert.Equal("Order Status", screen.Header.shpMessage.Text);
+            }
+        }
+
+        [Fact]
         public void RefreshAndUndoDropWhatWasNotSaved()
         {
             using (Screen screen = new Screen("1001"))

@@ -118,7 +118,10 @@ namespace Ice.Lib.Framework
         }
     }
 
-    /// <summary>A status indicator: shows EnabledCaption in the colour of its Status.</summary>
+    /// <summary>
+    /// A status indicator: shows EnabledCaption in the colour of its Status; while disabled, its
+    /// DisabledCaption once it has one.
+    /// </summary>
     public class EpiShape : Label
     {
         private StatusTypes status;
@@ -139,7 +142,13 @@ namespace Ice.Lib.Framework
         public string EnabledCaption
         {
             get { return enabledCaption; }
-            set { enabledCaption = value; Text = value; }
+            set { enabledCaption = value; Text = Enabled ? value : DisabledCaption ?? Text; }
+        }
+
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            Text = Enabled ? enabledCaption : DisabledCaption ?? Text;
         }
 
         public StatusTypes Status

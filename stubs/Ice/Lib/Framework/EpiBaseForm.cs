@@ -246,6 +246,10 @@ namespace Ice.Lib.Framework
                     {
                         BindButton((EpiButton)control);
                     }
+                    else if (control is EpiShape)
+                    {
+                        BindShape((EpiShape)control);
+                    }
                     Bind(control);
                 }
             }
@@ -362,6 +366,20 @@ namespace Ice.Lib.Framework
                 trans.LastView = view;
                 trans.ButtonClick(button.EpiBinding);
             };
+        }
+
+        private void BindShape(EpiShape shape)
+        {
+            string column;
+            EpiDataView view = ViewOf(shape.EpiBinding, out column);
+            if (view == null)
+            {
+                return;
+            }
+            // Like the controls beside it, a shape is disabled while no record is loaded.
+            Action refresh = () => shape.Enabled = view.HasRow && trans.MainDataView.HasRow;
+            Add(shape, view, refresh);
+            bound.Add(new BoundControl { View = trans.MainDataView, Refresh = refresh });
         }
 
         private void AddContextMenu(Control control, EpiDataView view, string column)
