@@ -217,5 +217,19 @@ namespace TransferOrderEntry.Tests
                 Assert.Single(screen.DetailView.dataView);
             }
         }
+
+        [Fact]
+        public void DeletingTheLastOpenLineClosesTheOrder()
+        {
+            using (Screen screen = new Screen("1001"))
+            {
+                screen.Sheets.ActivateSheet("tfoLines");
+                screen.Detail.cboStatus.Value = "Closed";
+                screen.DetailView.Row = 1;
+                screen.LineGrid.DeleteSelectedRows();
+                Assert.Equal("Closed", screen.Header.shpMessage.Text);
+                Assert.Equal("false", screen.Stored("TFOrdHed").Select("TFOrdNum = '1001'").Single()["OpenOrder"].ToString().ToLower());
+            }
+        }
     }
 }

@@ -107,11 +107,7 @@ namespace Erp.Adapters
             }
             foreach (DataRow head in heads.Select())
             {
-                DataRow[] stored = server.Select("TFOrdDtl", ServerData.Is("TFOrdNum", head["TFOrdNum"]));
-                if (stored.Length > 0)
-                {
-                    ServerData.Set(head, "OpenOrder", stored.Any(l => (bool)l["OpenLine"]));
-                }
+                SetOpenOrder(server, head);
             }
             foreach (DataRow head in Edited(heads))
             {
@@ -127,7 +123,10 @@ namespace Erp.Adapters
             return true;
         }
 
-        /// <summary>Removes an order with its lines, or one line, from the server data and the loaded rows.</summary>
+        /// <summary>
+        /// Removes an order with its lines, or one line, from the server data and the loaded rows;
+        /// after a line, the order is open while any of its lines is.
+        /// </summary>
         public bool Delete(DataRow row)
         {
             ServerData server = Server;
@@ -143,6 +142,8 @@ namespace Erp.Adapters
             else
             {
                 Remove(server.Select("TFOrdDtl", LineFilter(num, row["TFOrdLine"])));
+                SetOpenOrder(server, server.Find("TFOrdHed", ServerData.Is("TFOrdNum", num)));
+                SetOpenOrder(server, ClientHead(num));
             }
             Drop(row);
             server.Save();
@@ -493,6 +494,16 @@ namespace Erp.Adapters
             foreach (DataRow line in ds.TFOrdDtl.Rows)
             {
                 TransferOrderEntryData.TFOrdDtl.LoadDataRow(line.ItemArray, true);
+            }
+        }
+
+        /// <summary>An order is open while any of its stored lines is; one without lines stays as it is.</summary>
+        private static void SetOpenOrder(ServerData server, DataRow head)
+        {
+            DataRow[] stored = server.Select("TFOrdDtl", ServerData.Is("TFOrdNum", head["TFOrdNum"]));
+            if (stored.Length > 0)
+            {
+                ServerData.Set(head, "OpenOrder", stored.Any(l => (bool)l["OpenLine"]));
             }
         }
 
