@@ -112,6 +112,25 @@ namespace TransferOrderEntry.Tests
         }
 
         [Fact]
+        public void NoToAPartOnHoldLeavesTheLineAsItWasAndYesFillsIt()
+        {
+            using (Screen screen = NewLine())
+            {
+                EpiTextBox part = screen.Field<EpiTextBox>("tbxPartNum");
+                screen.Answer(DialogResult.OK);
+                Screen.Type(part, "GEAR-OLD");
+                object[] before = screen.Line.ItemArray;
+                screen.Answer(DialogResult.No);
+                Screen.Type(part, "VALVE-50");
+                Assert.Equal(before, screen.Line.ItemArray);
+                Assert.Equal("Spur Gear (obsolete)", screen.Field<EpiTextBox>("tbxPartDesc").Text);
+                screen.Answer(DialogResult.Yes);
+                Screen.Type(part, "VALVE-50");
+                Assert.Equal("Ball Valve 50mm (quality hold)", screen.Field<EpiTextBox>("tbxPartDesc").Text);
+            }
+        }
+
+        [Fact]
         public void ThePartButtonAndContextMenuSearchParts()
         {
             using (Screen screen = NewLine())

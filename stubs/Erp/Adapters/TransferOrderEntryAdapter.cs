@@ -200,8 +200,8 @@ namespace Erp.Adapters
         /// Resolves what was typed as a part number: a part is kept; a cross-reference number
         /// with one part becomes that part; with several, isInteractive asks for the picker,
         /// whose pick comes back as sysRowID; anything else is refused (false). An inactive part
-        /// gives a warning, a part on hold a prompt. The line being edited gets the part's
-        /// description, units and tracking.
+        /// gives a warning, a part on hold a prompt. Once the screen has accepted the part and
+        /// writes it back, the line being edited gets the part's description, units and tracking.
         /// </summary>
         public bool OnChangePartNum(ref string partNum, TransferOrderEntryDataSet ds, string sysRowID, string rowType,
             ref string warningMsg, ref string promptMsg, ref bool isInteractive)
@@ -230,8 +230,15 @@ namespace Erp.Adapters
             DataRow line = EditedLine(ds.TFOrdDtl);
             if (line["PartNum"].ToString() == partNum)
             {
-                // The line holds this part already (the screen writes it back once accepted):
-                // nothing changes, so nothing to warn about again.
+                // The line holds this part already (the screen writes it back once accepted, a
+                // prompt answered Yes): now the line gets the part's columns; nothing to warn
+                // about again.
+                Work(() =>
+                {
+                    PartColumns(line, part);
+                    ServerData.Set(line, "SellingQtyUOM", part["SalesUM"]);
+                    WorkOutQty(server, line, part["PartNum"]);
+                });
                 return true;
             }
             if (!(bool)part["Active"])
@@ -242,13 +249,6 @@ namespace Erp.Adapters
             {
                 promptMsg = string.Format("Part {0} is on hold. Use it anyway?", partNum);
             }
-            string newPartNum = partNum;
-            Work(() =>
-            {
-                PartColumns(line, part);
-                ServerData.Set(line, "SellingQtyUOM", part["SalesUM"]);
-                WorkOutQty(server, line, newPartNum);
-            });
             return true;
         }
 
