@@ -112,6 +112,25 @@ namespace TransferOrderEntry.Tests
         }
 
         [Fact]
+        public void NoToAPartOnHoldLeavesTheLineAsItWasAndYesFillsIt()
+        {
+            using (Screen screen = NewLine())
+            {
+                EpiTextBox part = screen.Field<EpiTextBox>("tbxPartNum");
+                screen.Answer(DialogResult.OK);
+                Screen.Type(part, "GEAR-OLD");
+                object[] before = screen.Line.ItemArray;
+                screen.Answer(DialogResult.No);
+                Screen.Type(part, "VALVE-50");
+                Assert.Equal(before, screen.Line.ItemArray);
+                Assert.Equal("Spur Gear (obsolete)", screen.Field<EpiTextBox>("tbxPartDesc").Text);
+                screen.Answer(DialogResult.Yes);
+                Screen.Type(part, "VALVE-50");
+                Assert.Equal("Ball Valve 50mm (quality hold)", screen.Field<EpiTextBox>("tbxPartDesc").Text);
+            }
+        }
+
+        [Fact]
         public void ThePartButtonAndContextMenuSearchParts()
         {
             using (Screen screen = NewLine())
@@ -216,6 +235,20 @@ namespace TransferOrderEntry.Tests
                 screen.Click("EpiAddNewnewLine");
                 Screen.Press(screen.Sheets.summaryDockPanel1.summaryListPanel1.GrdList.GridView.EditingControl, Keys.Escape);
                 Assert.Single(screen.DetailView.dataView);
+            }
+        }
+
+        [Fact]
+        public void DeletingTheLastOpenLineClosesTheOrder()
+        {
+            using (Screen screen = new Screen("1001"))
+            {
+                screen.Sheets.ActivateSheet("tfoLines");
+                screen.Detail.cboStatus.Value = "Closed";
+                screen.DetailView.Row = 1;
+                screen.LineGrid.DeleteSelectedRows();
+                Assert.Equal("Closed", screen.Header.shpMessage.Text);
+                Assert.Equal("false", screen.Stored("TFOrdHed").Select("TFOrdNum = '1001'").Single()["OpenOrder"].ToString().ToLower());
             }
         }
     }

@@ -107,11 +107,7 @@ namespace Erp.Adapters
             }
             foreach (DataRow head in heads.Select())
             {
-                DataRow[] stored = server.Select("TFOrdDtl", ServerData.Is("TFOrdNum", head["TFOrdNum"]));
-                if (stored.Length > 0)
-                {
-                    ServerData.Set(head, "OpenOrder", stored.Any(l => (bool)l["OpenLine"]));
-                }
+                SetOpenOrder(server, head);
             }
             foreach (DataRow head in Edited(heads))
             {
@@ -127,7 +123,10 @@ namespace Erp.Adapters
             return true;
         }
 
-        /// <summary>Removes an order with its lines, or one line, from the server data and the loaded rows.</summary>
+        /// <summary>
+        /// Removes an order with its lines, or one line, from the server data and the loaded rows;
+        /// after a line, the order is open while any of its lines is.
+        /// </summary>
         public bool Delete(DataRow row)
         {
             ServerData server = Server;
@@ -143,6 +142,8 @@ namespace Erp.Adapters
             else
             {
                 Remove(server.Select("TFOrdDtl", LineFilter(num, row["TFOrdLine"])));
+                SetOpenOrder(server, server.Find("TFOrdHed", ServerData.Is("TFOrdNum", num)));
+                SetOpenOrder(server, ClientHead(num));
             }
             Drop(row);
             server.Save();
@@ -199,8 +200,8 @@ namespace Erp.Adapters
         /// Resolves what was typed as a part number: a part is kept; a cross-reference number
         /// with one part becomes that part; with several, isInteractive asks for the picker,
         /// whose pick comes back as sysRowID; anything else is refused (false). An inactive part
-        /// gives a warning, a part on hold a prompt. The line being edited gets the part's
-        /// description, units and tracking.
+        /// gives a warning, a part on hold a prompt. Once the screen has accepted the part and
+        /// writes it back, the line being edited gets the part's description, units and tracking.
         /// </summary>
         public bool OnChangePartNum(ref string partNum, TransferOrderEntryDataSet ds, string sysRowID, string rowType,
             ref string warningMsg, ref string promptMsg, ref bool isInteractive)
@@ -229,8 +230,15 @@ namespace Erp.Adapters
             DataRow line = EditedLine(ds.TFOrdDtl);
             if (line["PartNum"].ToString() == partNum)
             {
-                // The line holds this part already (the screen writes it back once accepted):
-                // nothing changes, so nothing to warn about again.
+                // The line holds this part already (the screen writes it back once accepted, a
+                // prompt answered Yes): now the line gets the part's columns; nothing to warn
+                // about again.
+                Work(() =>
+                {
+                    PartColumns(line, part);
+                    ServerData.Set(line, "SellingQtyUOM", part["SalesUM"]);
+                    WorkOutQty(server, line, part["PartNum"]);
+                });
                 return true;
             }
             if (!(bool)part["Active"])
@@ -241,13 +249,6 @@ namespace Erp.Adapters
             {
                 promptMsg = string.Format("Part {0} is on hold. Use it anyway?", partNum);
             }
-            string newPartNum = partNum;
-            Work(() =>
-            {
-                PartColumns(line, part);
-                ServerData.Set(line, "SellingQtyUOM", part["SalesUM"]);
-                WorkOutQty(server, line, newPartNum);
-            });
             return true;
         }
 
@@ -493,6 +494,16 @@ namespace Erp.Adapters
             foreach (DataRow line in ds.TFOrdDtl.Rows)
             {
                 TransferOrderEntryData.TFOrdDtl.LoadDataRow(line.ItemArray, true);
+            }
+        }
+
+        /// <summary>An order is open while any of its stored lines is; one without lines stays as it is.</summary>
+        private static void SetOpenOrder(ServerData server, DataRow head)
+        {
+            DataRow[] stored = server.Select("TFOrdDtl", ServerData.Is("TFOrdNum", head["TFOrdNum"]));
+            if (stored.Length > 0)
+            {
+                ServerData.Set(head, "OpenOrder", stored.Any(l => (bool)l["OpenLine"]));
             }
         }
 
