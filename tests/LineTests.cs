@@ -73,6 +73,23 @@ namespace TransferOrderEntry.Tests
         }
 
         [Fact]
+        public void APartTypedInTheSummaryGridIsKeptInEveryViewAndSavesAgain()
+        {
+            using (Screen screen = new Screen("1001"))
+            {
+                DataGridView grid = screen.Sheets.summaryDockPanel1.summaryListPanel1.GrdList.GridView;
+                screen.Click("EpiAddNewnewLine");
+                grid.EditingControl.Text = "BRK-100";
+                Screen.Invoke(grid, "ProcessTabKey", Keys.Tab);
+                screen.Click("SaveTool");
+                Assert.Equal("BRK-100", screen.Line["PartNum"]);
+                Assert.Equal("BRK-100", screen.Field<EpiTextBox>("tbxPartNum").Text);
+                screen.Click("SaveTool");
+                Assert.Empty(screen.Shown);
+            }
+        }
+
+        [Fact]
         public void ACrossReferenceBecomesItsPartOrAsksThePicker()
         {
             using (Screen screen = NewLine("XR-BRACKET"))

@@ -284,10 +284,10 @@ namespace Infragistics.Win.UltraWinGrid
             ApplyColumns();
         }
 
-        /// <summary>Enters edit mode in the current cell.</summary>
+        /// <summary>Enters edit mode in the current cell of a grid that is shown.</summary>
         public bool PerformAction(UltraGridAction action, bool shift, bool ctrl)
         {
-            return GridView.BeginEdit(true);
+            return GridView.Visible && GridView.BeginEdit(true);
         }
 
         /// <summary>Raises BeforeRowsDeleted for the selected rows (else the current row); deletes them unless cancelled.</summary>
