@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Ice.Lib.Framework;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace TransferOrderEntry.Tests
@@ -34,6 +35,32 @@ namespace TransferOrderEntry.Tests
                 Assert.Equal(new[] { "CHI", "O'HARE" }, List(screen.Field<EpiUltraCombo>("cboStageWhse"), "WarehouseCode"));
                 screen.DetailView.Row = 1;
                 Assert.Equal(new[] { "CHI" }, List(screen.Detail.cboWarehouseCode, "WarehouseCode"));
+            }
+        }
+
+        [Fact]
+        public void WarehouseCellsOfTheGridDropDownTheLineWarehousesAndThePickIsSaved()
+        {
+            using (Screen screen = new Screen("1001"))
+            {
+                EpiUltraGrid grid = screen.Sheets.summaryDockPanel1.summaryListPanel1.GrdList;
+                Func<string, ComboBox> edit = column =>
+                {
+                    grid.Rows[0].Cells[column].Activate();
+                    grid.PerformAction(UltraGridAction.EnterEditMode, false, false);
+                    return (ComboBox)grid.GridView.EditingControl;
+                };
+                ComboBox box = edit("WarehouseCode");
+                Assert.Equal(new[] { "Chicago Warehouse", "O'Hare Depot" }, box.Items.Cast<object>().Select(box.GetItemText));
+                box.SelectedIndex = 1;
+                box = edit("StagingWarehouseCode");
+                Assert.Equal(new[] { "Chicago Warehouse", "O'Hare Depot" }, box.Items.Cast<object>().Select(box.GetItemText));
+                box.SelectedIndex = 0;
+                Screen.Invoke(grid.GridView, "ProcessTabKey", Keys.Tab);
+                screen.Click("SaveTool");
+                DataRow stored = screen.Stored("TFOrdDtl").Select("TFOrdNum = '1001' AND TFOrdLine = 1").Single();
+                Assert.Equal("O'HARE", stored["WarehouseCode"]);
+                Assert.Equal("CHI", stored["StagingWarehouseCode"]);
             }
         }
 

@@ -232,7 +232,14 @@ namespace Infragistics.Win.UltraWinGrid
             DisplayLayout = new UltraGridLayout(this);
             Rows = new RowsCollection(this);
             GridView = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false };
-            GridView.ColumnAdded += (s, e) => ApplyColumn(e.Column);
+            GridView.ColumnAdded += (s, e) =>
+            {
+                if (e.Column is DataGridViewTextBoxColumn)
+                {
+                    e.Column.CellTemplate = new ValueListCell();
+                }
+                ApplyColumn(e.Column);
+            };
             GridView.DataBindingComplete += (s, e) => ApplyColumns();
             GridView.CurrentCellChanged += (s, e) => CurrentCellChanged();
             GridView.RowsRemoved += (s, e) => ForgetRemovedCurrentCell();
@@ -465,6 +472,47 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
+    /// <summary>
+    /// A text cell that, when its band column has a ValueList (an UltraCombo), is edited in a drop-down list of the
+    /// combo's items, fetched for the row being edited (the grid's row is its view's current row).
+    /// </summary>
+    internal class ValueListCell : DataGridViewTextBoxCell
+    {
+        private UltraCombo ValueList => ((UltraGrid)DataGridView.Parent).DisplayLayout.Bands.FirstOrDefault()?.Columns.Find(OwningColumn.DataPropertyName)?.ValueList as UltraCombo;
+
+        public override Type EditType => ValueList != null ? typeof(DataGridViewComboBoxEditingControl) : base.EditType;
+
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            ComboBox box = DataGridView.EditingControl as ComboBox;
+            if (box == null)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                return;
+            }
+            UltraCombo list = ValueList;
+            list.ListDropping();
+            // A binding context of its own, so that moving in this list does not move the combo's.
+            box.BindingContext = new BindingContext();
+            box.DropDownStyle = ComboBoxStyle.DropDownList;
+            box.DataSource = list.DataSource;
+            box.DisplayMember = list.DisplayMember;
+            box.ValueMember = list.ValueMember;
+            box.SelectedValue = GetValue(rowIndex);
+        }
+
+        /// <summary>The value of the item picked in the list (the cell's own when none is); else the text typed.</summary>
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            ComboBox box = DataGridView.EditingControl as ComboBox;
+            if (box == null)
+            {
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+            return box.SelectedIndex >= 0 ? box.SelectedValue : Value;
+        }
+    }
+
     /// <summary>A drop-down combo with a Value: the ValueMember of the chosen item, else the typed text.</summary>
     public class UltraCombo : ComboBox, ISupportInitialize
     {
@@ -520,6 +568,12 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void EndInit()
         {
+        }
+
+        /// <summary>Its list is about to be shown in a grid cell (an on-demand list is fetched now).</summary>
+        internal void ListDropping()
+        {
+            OnDropDown(EventArgs.Empty);
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
