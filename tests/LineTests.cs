@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Ice.Lib.Framework;
@@ -237,20 +238,19 @@ namespace TransferOrderEntry.Tests
         }
 
         [Fact]
-        public void DeletingAGridRowDeletesTheLineAndEscapeUndoes()
+        public void DeletingTheGridRowWhoseHeaderIsClickedDeletesThatLineAndEscapeUndoes()
         {
             using (Screen screen = new Screen("1001"))
             {
-                screen.Sheets.ActivateSheet("tfoLines");
-                screen.DetailView.Row = 1;
-                screen.LineGrid.DeleteSelectedRows();
+                DataGridView grid = screen.Sheets.summaryDockPanel1.summaryListPanel1.GrdList.GridView;
+                Screen.ClickAt(grid, grid.GetCellDisplayRectangle(-1, 1, false).Location + new Size(5, 5));
+                Screen.Press(grid, Keys.Delete);
                 Assert.Single(screen.DetailView.dataView);
                 Assert.Empty(screen.Stored("TFOrdDtl").Select("TFOrdNum = '1001' AND TFOrdLine = 2"));
                 Assert.Single(screen.Stored("TFOrdHed").Select("TFOrdNum = '1001'"));
 
-                screen.Sheets.ActivateSheet("tfoSummary");
                 screen.Click("EpiAddNewnewLine");
-                Screen.Press(screen.Sheets.summaryDockPanel1.summaryListPanel1.GrdList.GridView.EditingControl, Keys.Escape);
+                Screen.Press(grid.EditingControl, Keys.Escape);
                 Assert.Single(screen.DetailView.dataView);
             }
         }

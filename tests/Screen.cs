@@ -150,6 +150,16 @@ namespace TransferOrderEntry.Tests
             box.Text = text;
         }
 
+        /// <summary>Clicks the control at this point, as the mouse does.</summary>
+        public static void ClickAt(Control control, System.Drawing.Point point)
+        {
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0);
+            Invoke(control, "OnMouseDown", click);
+            Invoke(control, "OnMouseUp", click);
+            Invoke(control, "OnMouseClick", click);
+            Application.DoEvents();
+        }
+
         /// <summary>Presses the key in the control, given the focus, as the message loop hands it on.</summary>
         public static void Press(Control control, Keys key)
         {

@@ -249,6 +249,15 @@ namespace Infragistics.Win.UltraWinGrid
                 e.ThrowException = false;
             };
             GridView.KeyDown += GridKeyDown;
+            GridView.MouseClick += (s, e) =>
+            {
+                // Mono selects the row of a clicked row header but keeps the current row; as in .NET, it becomes current.
+                DataGridView.HitTestInfo hit = GridView.HitTest(e.X, e.Y);
+                if (hit.Type == DataGridViewHitTestType.RowHeader)
+                {
+                    ActiveRow = Rows[hit.RowIndex];
+                }
+            };
             Controls.Add(GridView);
         }
 
