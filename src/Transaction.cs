@@ -632,10 +632,8 @@ namespace Erp.UI.App.TransferOrderEntry {
                                                             : currentSession.PlantID;
                     so2.PreLoadSearchFilter += string.Format(" AND Plant = '{0}'", plant);
 
-                    if (this.planContractAdapter.InvokeSearch(so2) == DialogResult.OK &&
+                    if (this.planContractAdapter.InvokeSearch(so2) == DialogResult.OK && detailView.HasRow &&
                         this.planContractAdapter.PlanContractList.PlanContractHdrList.Count > 0) {
-                        // This writes to the current line without checking that a line exists,
-                        // unlike the branch for bins.
                         this.detailView.dataView[detailView.Row].BeginEdit();
                         this.detailView.dataView[detailView.Row]["TransferContractID"] = this.planContractAdapter.PlanContractList.PlanContractHdrList[0]["ContractID"].ToString();
                         this.detailView.dataView[detailView.Row].EndEdit();
@@ -735,7 +733,6 @@ namespace Erp.UI.App.TransferOrderEntry {
                 return false;
             }
 
-            // On the error paths the status text pushed here is not popped.
             PushStatusText(EpiString.GetString("getNew"), true);
             try {
                 LastView = detailView;
@@ -744,10 +741,12 @@ namespace Erp.UI.App.TransferOrderEntry {
                 this.OnDataChanged();
             }
             catch (BusinessObjectException e) {
+                PopStatus();
                 ExceptionBox.Show(e, "Get New Error");
                 return false;
             }
             catch (Exception e) {
+                PopStatus();
                 ExceptionBox.Show(e, "Get New Error");
                 return false;
             }
@@ -1119,7 +1118,7 @@ namespace Erp.UI.App.TransferOrderEntry {
         /// <summary>
         /// Asks the server to resolve a part number. If the server says the choice is interactive,
         /// the cross-reference picker opens, and the check runs again with that pick. Warnings are
-        /// shown; answering No to a prompt rejects the part. Any exception gives false.
+        /// shown; answering No to a prompt rejects the part. Any exception is shown and gives false.
         /// </summary>
         public bool GetPartXRefInfo(ref string proposedPartNum) {
             bool aOk = true;
@@ -1175,7 +1174,8 @@ namespace Erp.UI.App.TransferOrderEntry {
                     }
                 }
             }
-            catch {
+            catch (Exception e) {
+                ExceptionBox.Show(e);
                 aOk = false;
             }
             return aOk;

@@ -1260,7 +1260,10 @@ namespace Erp.UI.App.TransferOrderEntry
                 //Update TFOrdHed and TFOrdDtl tables
                 UpdateData();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Ice.Lib.ExceptionBox.Show(ex);
+            }
         }
 
         /// <summary>
