@@ -78,8 +78,8 @@ namespace Erp.UI.App.TransferOrderEntry {
     
             this.KeyFieldName ="TFOrdNum";
             this.MainDataView = headView;
-            this.loadEpiDataView(headView, "headView", (DataTable) this.adapter.TransferOrderEntryData.TFOrdHed, true);
-            this.loadEpiDataView(detailView, "detailView", (DataTable) this.adapter.TransferOrderEntryData.TFOrdDtl, true);        
+            this.loadEpiDataView(headView, "headView", this.adapter.TransferOrderEntryData.TFOrdHed, true);
+            this.loadEpiDataView(detailView, "detailView", this.adapter.TransferOrderEntryData.TFOrdDtl, true);        
             this.loadUIDataSet();
             this.loadEpiDataView(uiView, "uiView", dtUI, true);            
 
@@ -114,7 +114,7 @@ namespace Erp.UI.App.TransferOrderEntry {
             detailView.dataView.Table.Columns["OurStockQtyUOM"].ExtendedProperties["ReadOnly"] = "True";
             detailView.dataView.Table.Columns["ToPlant"].ExtendedProperties["ReadOnly"] = "True";
             //connect the datatable with the desc syncing
-				ExtendedProperties.SetPartDescProps(((DataTable)(this.adapter.TransferOrderEntryData.TFOrdDtl)).Columns["PartNum"], ((DataTable)(this.adapter.TransferOrderEntryData.TFOrdDtl)).Columns["PartDescPartDescription"]);
+				ExtendedProperties.SetPartDescProps(this.adapter.TransferOrderEntryData.TFOrdDtl.Columns["PartNum"], this.adapter.TransferOrderEntryData.TFOrdDtl.Columns["PartDescPartDescription"]);
 
             // The rules must be built after the views are loaded, since getNewLineRule lists every
             // header column when it runs.
@@ -488,8 +488,7 @@ namespace Erp.UI.App.TransferOrderEntry {
         #region adapter Methods
 
         protected override bool adapterUpdate() {
-            bool ret = this.adapter.Update();
-            return ret;
+            return this.adapter.Update();
         }
 
         protected override bool adapterGetByID(string id) {
@@ -517,7 +516,6 @@ namespace Erp.UI.App.TransferOrderEntry {
         /// </summary>
         private object OrderNumSearchCall(object sender, object CurrentValue) {
             PushStatusText(EpiString.GetString("retrievingData"), true);
-            string l_NewOrderNum = string.Empty;
             try {
                 SearchOptions so = new SearchOptions(SearchMode.ShowDialog);
                 so.SelectMode = SelectMode.SingleSelect;
@@ -534,7 +532,6 @@ namespace Erp.UI.App.TransferOrderEntry {
 
         private object PartNumSearchCall(object sender , object CurrentValue){
             PushStatusText(EpiString.GetString("retrievingData"),true);                
-            string l_PartCode = string.Empty;
             try{	        
                 return this.getPartNumFromSearch();
             }	        
@@ -574,7 +571,7 @@ namespace Erp.UI.App.TransferOrderEntry {
             using(PushDisposableStatusText(EpiString.GetString("launchingWorkBench"), true)){
                 LaunchFormOptions options = new LaunchFormOptions();
                 options.IsModal = false;
-                object formRetObject = ProcessCaller.LaunchForm(this, "Erp.UI.TransferOrderWorkBenchEntry", options);
+                ProcessCaller.LaunchForm(this, "Erp.UI.TransferOrderWorkBenchEntry", options);
             }
         }
 

@@ -1050,7 +1050,7 @@ namespace Erp.UI.App.TransferOrderEntry
                 // Disable the add lines initially.  This will be overridden when data is available
                 _tools["EpiAddNewnewLine"].SharedProps.Enabled = false;
 
-                TransferOrderMemoHelper memoHelper = new TransferOrderMemoHelper(this);
+                new TransferOrderMemoHelper(this);
             }
         }
 
